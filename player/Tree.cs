@@ -1,0 +1,63 @@
+// The player's `tree [PATH]`: the active hierarchy with what a user would see (sprites, labels, alpha, positions).
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+
+namespace Player {
+
+	public static class Tree {
+		public static void Print(string path, TextWriter o) {
+			if (path.Length > 0) {
+				GameObject go = GamePlayer.FindAny(path);
+				if (go == null) { o.WriteLine("no object '" + path + "'"); return; }
+				Write(go.transform, 0, o);
+				return;
+			}
+			o.WriteLine("scene " + Application.loadedLevelName);
+			foreach (GameObject root in Object.FindObjectsOfType<Transform>().Select(t => t.root.gameObject).Distinct())
+				if (root.hideFlags == HideFlags.None) Write(root.transform, 0, o);
+		}
+
+		static void Write(Transform t, int depth, TextWriter o) {
+			if (!t.gameObject.activeSelf) { o.WriteLine(new string(' ', depth * 2) + t.name + " (inactive)"); return; }
+			o.WriteLine(new string(' ', depth * 2) + t.name + State(t));
+			foreach (Transform c in t) Write(c, depth + 1, o);
+		}
+
+		static string F(float f) { return f.ToString("0.##", CultureInfo.InvariantCulture); }
+
+		static string State(Transform t) {
+			var sb = new StringBuilder();
+			Vector3 p = t.localPosition;
+			if (p != Vector3.zero) sb.Append(" pos(" + F(p.x) + "," + F(p.y) + "," + F(p.z) + ")");
+			foreach (Component c in t.GetComponents<Component>()) {
+				if (c is Transform) continue;
+				sb.Append(" [" + c.GetType().Name);
+				if (c is Behaviour b && !b.enabled) sb.Append(" off");
+				string detail = Detail(c);
+				if (detail.Length > 0) sb.Append(" " + detail);
+				sb.Append("]");
+			}
+			return sb.ToString();
+		}
+
+		static string Detail(Component c) {
+			switch (c) {
+				case UILabel l: return "\"" + l.text + "\" a=" + F(l.alpha);
+				case UISprite s: return "'" + s.spriteName + "' a=" + F(s.alpha) + (s.fillAmount < 1f ? " fill=" + F(s.fillAmount) : "");
+				case UIWidget w: return "a=" + F(w.alpha);
+				case UIPanel p: return "a=" + F(p.alpha);
+				case Collider col: return col.enabled ? "" : "off";
+				default: return "";
+			}
+		}
+
+		public static string PathOf(Transform t) {
+			string s = t.name;
+			for (Transform p = t.parent; p != null; p = p.parent) s = p.name + "/" + s;
+			return s;
+		}
+	}
+}
