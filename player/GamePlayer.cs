@@ -58,6 +58,7 @@ namespace Player {
 					o.WriteLine("key " + key);
 					break;
 				case "tree": Tree.Print(arg, o); break;
+				case "bundles": BundleCommand.Run(arg, o); break;
 				case "prefs":
 					foreach (var kv in PlayerPrefs.All.OrderBy(k => k.Key, StringComparer.Ordinal))
 						o.WriteLine(kv.Key + " = " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture));
@@ -71,7 +72,7 @@ namespace Player {
 				case "quit":
 					return false;
 				default:
-					o.WriteLine("unknown command '" + words[0] + "' (scenes, load, wait, tap, drag, key, tree, prefs, files, quit)");
+					o.WriteLine("unknown command '" + words[0] + "' (scenes, load, wait, tap, drag, key, tree, prefs, files, bundles, quit)");
 					break;
 			}
 			return true;
