@@ -48,10 +48,13 @@ public class Food : MonoBehaviour {
             obj = b.plate.gameObject;
         if(obj) {
             obj = WJUtils.AddChild(obj,gameObject,false); 
-            // Drag and physics are removed so the attached copy follows the role rigidly.
+            // Drag, physics and the food script are removed so the attached copy follows the role rigidly.
             Destroy(obj.GetComponent<LBDragRigidBody>());
             Destroy(obj.GetComponent<Rigidbody>()); 
+            Destroy(obj.GetComponent<Food>());
             b.Eat(this);
+            // The copy on the plate or in the hand is what the role's animation events show and eat.
+            b.ObjInHand = obj;
         }
         else {
             b.Eat(this);

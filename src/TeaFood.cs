@@ -44,6 +44,9 @@ public class TeaFood : Food {
             gameObject.transform.DOMove(cup.teaPos.transform.position,1.0f).OnComplete(delegate()
             {
                 gameObject.transform.DORotateQuaternion(cup.teaPos.transform.rotation,0.5f).OnComplete(delegate() {
+                    // Poured: new tea fills the cup from zero (FluidCtrl.Awake) and the cup can be drunk again.
+                    NGUITools.AddChild(obj,water);
+                    d.currentEatTime = 0;
                     gameObject.transform.DORotateQuaternion(Quaternion.identity,0.5f).OnComplete(delegate() {
                         gameObject.transform.DOMove(originPos,1.0f).OnComplete(delegate() {
                             GetComponent<BoxCollider>().enabled = true;

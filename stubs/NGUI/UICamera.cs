@@ -128,6 +128,7 @@ public class UICamera : MonoBehaviour {
 				if (hit.collider == null) continue;
 				GameObject go = hit.collider.gameObject;
 				if ((mask & (1 << go.layer)) == 0) continue;
+				if (go.GetComponent<UIWidget>() is UIWidget seen && seen.alpha < 0.001f) continue;	// an invisible widget is not hit (NGUI's isVisible)
 				int depth;
 				bool isWidget = WidgetDepth(go, out depth);
 				bool better;

@@ -155,7 +155,6 @@ namespace UnityEngine {
 				if (!(c is MonoBehaviour mb) || mb.m_Invokes.Count == 0) continue;
 				foreach (var e in mb.m_Invokes.ToArray()) {
 					if (mb.m_Destroyed || !mb.m_Invokes.Contains(e) || Time.time < e.due - 1e-5f) continue;
-					if (!mb.gameObject.activeInHierarchy && e.repeat < 0) { mb.m_Invokes.Remove(e); continue; }
 					if (e.repeat > 0) e.due += e.repeat; else mb.m_Invokes.Remove(e);
 					if (!CallMessage(mb, e.method, null, false))
 						Debug.LogError("Trying to Invoke method: " + mb.GetType().Name + "." + e.method + " couldn't be called.");

@@ -8,9 +8,10 @@ public class LBDragRigidBody : MonoBehaviour {
 	public event EventDrag OnMoving;
 	public event EventDrag OnTouchEnd;
 
-	bool mDragging;
-	float mDepth;
-	Vector3 mOffset;
+	// Runtime state, not serialized: a copy made while dragging is not dragged.
+	[System.NonSerialized] bool mDragging;
+	[System.NonSerialized] float mDepth;
+	[System.NonSerialized] Vector3 mOffset;
 
 	void Update() {
 		Camera cam = Camera.main;

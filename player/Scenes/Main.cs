@@ -1,0 +1,37 @@
+// The home scene. Its own script is not in the code: the scene holds the UI Root with the anchors and the library
+// root object that the base classes look up, and the popup menu as PBase.CreatePopupMenu adds it.
+using UnityEngine;
+
+namespace Player {
+
+	public static partial class Scenes {
+		// A [Scene] method named Main would be a second entry point of the player, so the builder registers itself
+		// under the scene's name.
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void RegisterMainScene() {
+			EngineLoop.RegisterScene("Main", MainScene);
+		}
+
+		public static void MainScene() {
+			GameObject uiRoot = Build.UIRoot();
+			Build.MainCamera(null, "Main Camera");
+
+			// The NGUI anchors under UI Root that the base classes and the ads offsets look up.
+			System.Action<string, UIAnchor.Side> anchor = (name, side) => Build.Add<UIAnchor>(Build.Node(name, uiRoot), a => a.side = side);
+			anchor("Screen_Top", UIAnchor.Side.Top);
+			anchor("Screen_Bottom", UIAnchor.Side.Bottom);
+			anchor("Screen_TopLeft", UIAnchor.Side.TopLeft);
+			anchor("Screen_BottomLeft", UIAnchor.Side.BottomLeft);
+			anchor("Screen_BottomRight", UIAnchor.Side.BottomRight);
+			anchor("Screen_Center", UIAnchor.Side.Center);
+
+			// The studio library's root object; LoadingScene.GotoScene takes it off its parent.
+			Build.Node("_LBLibraryUnity_", uiRoot);
+
+			// PBase.CreatePopupMenu: the prefab under UI Root, named PopupMenu, without its home button.
+			GameObject menu = NGUITools.AddChild(uiRoot, Resources.Load("UI/Base/Prefabs/PopupMenu") as GameObject);
+			menu.name = "PopupMenu";
+			Object.DestroyImmediate(menu.FindGameObjectByName("but_home"));
+		}
+	}
+}

@@ -1,0 +1,92 @@
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests {
+
+	// The prince's bath (P005Scene): the tray's tools carried onto the prince pop bubbles, dry drops and run the
+	// perfume; each counts toward the heart bar, and a full bar shows Next.
+	public class P005Tests : GameTest {
+
+		public override void Dispose() {
+			GameProgressData.GameLevel = 0;
+			GameProgressData.SceneIndex = 10;
+			PMiniGame.sGameEnterTimes = 0;
+			base.Dispose();
+		}
+
+		static float Bar() { return GameObject.Find("HeartProgressBar").GetComponent<UIProgressBar>().value; }
+
+		static GameObject Item(string name) { return GameObject.Find("Art/" + (name.StartsWith("Bubble") ? "Bubbles/" : "WaterDrops/") + name); }
+
+		static UISprite TimeProgress() {
+			return GameObject.Find("UI Root/Screen_Bottom/TrayContainer/ControlRoot/Perfume").transform.Find("TimeProgress").GetComponent<UISprite>();
+		}
+
+		[Fact]
+		public void TheToolsWashThePrinceAndAFullBarShowsNext() {
+			Run("load P005", "wait 2");
+			Assert.True(GameObject.Find("UI Root/Screen_Bottom/TrayContainer/ControlRoot/Razor").GetComponent<Collider>().enabled);
+
+			Run("drag Razor Bubble01", "wait 0.3");
+			Assert.Null(Item("Bubble01"));
+			Run("wait 2");
+			Assert.Equal(0.1f, Bar(), 3);
+
+			Run("drag HairDry WaterDrop02");
+			Assert.False(Item("WaterDrop02").GetComponent<Collider>().enabled);
+			Run("wait 0.5");
+			Assert.Null(Item("WaterDrop02"));
+
+			Run("drag Perfume Art/Prince/prince", "wait 4");
+			Assert.True(TimeProgress().gameObject.activeSelf);
+			Assert.True(TimeProgress().fillAmount > 0f);
+			Run("wait 1.2");
+			Assert.Equal(0f, TimeProgress().fillAmount);
+
+			foreach (string bubble in new[] { "Bubble02", "Bubble03", "Bubble04", "Bubble05", "Bubble06" })
+				if (Item(bubble) != null) Run("drag Razor " + bubble, "wait 0.3");
+			foreach (string drop in new[] { "WaterDrop01", "WaterDrop03" })
+				if (Item(drop) != null) Run("drag HairDry " + drop, "wait 0.5");
+			Assert.Empty(Object.FindObjectsOfType<P005Bubble>());
+			Assert.Empty(Object.FindObjectsOfType<P005WaterDrop>());
+			Assert.Null(GameObject.Find("NextSceneBtn"));
+
+			Run("wait 3");
+			Assert.Equal(1f, Bar());
+			Assert.NotNull(GameObject.Find("NextSceneBtn"));
+			Assert.Equal(1, PlayerPrefs.GetInt("RewardHeart", 0));
+		}
+
+		[Fact]
+		public void ABubblePopsOnlyForTheRazorHairWaterAndCleanser() {
+			Run("load P005", "wait 2");
+
+			Run("drag HairDry Bubble05", "drag Perfume Bubble05", "wait 0.5");
+			Assert.NotNull(Item("Bubble05"));
+			Assert.True(Item("Bubble05").GetComponent<Collider>().enabled);
+
+			Run("drag HairWater Bubble05", "wait 0.3");
+			Assert.Null(Item("Bubble05"));
+			Run("drag Cleanser Bubble02", "wait 0.3");
+			Assert.Null(Item("Bubble02"));
+		}
+
+		[Fact]
+		public void ThePerfumeFinishesOnce() {
+			Run("load P005", "wait 2", "drag Perfume Art/Prince/prince", "wait 7");
+			Assert.Equal(0f, TimeProgress().fillAmount);
+			Assert.Equal(0.1f, Bar(), 3);
+
+			Run("drag Perfume Art/Prince/prince", "wait 7");
+			Assert.Equal(0f, TimeProgress().fillAmount);
+			Assert.Equal(0.1f, Bar(), 3);
+		}
+
+		[Fact]
+		public void TheTraysToolsAreInertUntilItHasMovedIn() {
+			Run("load P005", "wait 0.3", "drag Razor Bubble01", "wait 1");
+			Assert.NotNull(Item("Bubble01"));
+			Assert.True(Item("Bubble01").GetComponent<Collider>().enabled);
+		}
+	}
+}
