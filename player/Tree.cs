@@ -32,6 +32,8 @@ namespace Player {
 			var sb = new StringBuilder();
 			Vector3 p = t.localPosition;
 			if (p != Vector3.zero) sb.Append(" pos(" + F(p.x) + "," + F(p.y) + "," + F(p.z) + ")");
+			Vector3 e = t.localEulerAngles;
+			if (t.localRotation != Quaternion.identity) sb.Append(" rot(" + F(e.x) + "," + F(e.y) + "," + F(e.z) + ")");
 			foreach (Component c in t.GetComponents<Component>()) {
 				if (c is Transform) continue;
 				sb.Append(" [" + c.GetType().Name);
@@ -47,9 +49,15 @@ namespace Player {
 			switch (c) {
 				case UILabel l: return "\"" + l.text + "\" a=" + F(l.alpha);
 				case UISprite s: return "'" + s.spriteName + "' a=" + F(s.alpha) + (s.fillAmount < 1f ? " fill=" + F(s.fillAmount) : "");
+				case UIProgressBar b: return "value=" + F(b.value) + " a=" + F(b.alpha);
 				case UIWidget w: return "a=" + F(w.alpha);
 				case UIPanel p: return "a=" + F(p.alpha);
 				case Collider col: return col.enabled ? "" : "off";
+				case ParticleSystem ps: return ps.isPlaying ? "playing" : "";
+				case Animator an when an.runtimeAnimatorController != null:
+					return an.runtimeAnimatorController.states.Where(st => an.GetCurrentAnimatorStateInfo(0).IsName(st.name)).Select(st => st.name).FirstOrDefault() ?? "";
+				case Animator a: return a.runtimeAnimatorController == null ? "" : "'" + a.runtimeAnimatorController.states.Select(s => s.name).FirstOrDefault(n => a.GetCurrentAnimatorStateInfo(0).IsName(n)) + "'";
+				case Renderer r: return string.Join(",", r.sharedMaterials.Select(m => m == null ? "-" : m.name + (m.mainTexture != null ? "(" + m.mainTexture.name + ")" : "")));
 				default: return "";
 			}
 		}

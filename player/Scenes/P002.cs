@@ -1,0 +1,52 @@
+// The princess's dress-up (P002Scene): the picker with one tab per dress-up type, the heart bar, the Next button, the
+// art with its camera, the two camera marks the type change moves it to (up for jewellery, down for shoes), the
+// background that takes touches, the princess, and the PBase object with P002Scene and RandomIdleController.
+using UnityEngine;
+
+namespace Player {
+
+	public static partial class Scenes {
+		public static readonly string[] P002Types = { "Dress", "Hair", "Crown", "Earring", "Necklace", "Glove", "Bracelets", "Shoes" };
+
+		[Scene]
+		public static void P002() {
+			GameObject uiRoot = Build.UIRoot();
+			System.Func<string, UIAnchor.Side, float, float, GameObject> anchor = (name, side, x, y) => {
+				GameObject a = Build.Node(name, uiRoot, x, y);
+				Build.Add<UIAnchor>(a, c => c.side = side);
+				return a;
+			};
+			GameObject top = anchor("Screen_Top", UIAnchor.Side.Top, 0, 384);
+			anchor("Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
+			anchor("Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
+			GameObject topRight = anchor("Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
+			anchor("Screen_Center", UIAnchor.Side.Center, 0, 0);
+
+			// The art: the camera (it also takes NGUI touches on the princess and the background) and its marks.
+			GameObject art = Build.Node("Art");
+			Camera cam = Build.MainCamera(art, "Camera", 0, 1.1f, -4.5f);
+			Build.Add<UICamera>(cam.gameObject);
+			Build.Node("Camera_01", art, 0, 1.5f, -2.5f);
+			Build.Node("Camera_02", art, 0, 0.4f, -2.5f);
+			GameObject bg = Build.Node("BackGround", art, 0, 1.5f, 3);
+			Build.Renderer<MeshRenderer>(bg, "bg_p002");
+			Build.Add<BoxCollider>(bg, c => c.size = new Vector3(20, 12, 0.1f));
+			Build.Add<NGUIEventDelegate>(bg);
+			Princess(art);
+
+			// UI: the heart bar, the Next button (shown when the bar is full), the picker on the right.
+			GameObject bar = Build.Node("HeartProgressBar", top, 0, -60);
+			Build.Add<UIProgressBar>(bar, b => { b.width = 400; b.height = 40; b.depth = 10; });
+			Build.Add<ParticleSystem>(Build.Node("EffectParticle", bar));
+			Build.Add<ParticleSystem>(Build.Node("ThumbParticle", bar));
+			Build.Add<HeartProgressBar>(bar);
+			Build.Button(topRight, "NextSceneBtn", null, null, -360, -150).gameObject.SetActive(false);
+			Picker(uiRoot, "DressUpScrollContainer", P002Types, 400, 0, new Vector2(-60, 0));
+
+			// The scene object.
+			GameObject scene = Build.Node("PBase");
+			Build.Add<RandomIdleController>(scene);
+			Build.Add<P002Scene>(scene);
+		}
+	}
+}

@@ -1,0 +1,53 @@
+// The prince's dress-up (P004Scene): the prince (the role "1002" model, with P004Role added by the scene), the
+// background that takes the touches around him, the camera and its up/down framing points (Camera_01/02), the
+// picker "PrinceScrollContainer" with his dress types, the heart bar and the Next button.
+using UnityEngine;
+
+namespace Player {
+
+	public static partial class Scenes {
+		// The prince's DressupTemplate types, in the picker's tab order.
+		public static readonly string[] P004Types = { "Hair_M", "Skin_M", "Shirt", "Coat", "Chest", "Trousers", "Shoes_M", "Shade" };
+
+		[Scene]
+		public static void P004() {
+			GameObject uiRoot = Build.UIRoot();
+			System.Func<string, UIAnchor.Side, float, float, GameObject> anchor = (name, side, x, y) => {
+				GameObject a = Build.Node(name, uiRoot, x, y);
+				Build.Add<UIAnchor>(a, c => c.side = side);
+				return a;
+			};
+			GameObject top = anchor("Screen_Top", UIAnchor.Side.Top, 0, 384);
+			anchor("Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
+			anchor("Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
+			GameObject topRight = anchor("Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
+
+			// The 3D art: the camera (its UICamera sends the touches on the prince and the background), its framing
+			// points, the background behind the prince and the prince at the origin.
+			GameObject art = Build.Node("Art");
+			Camera cam = Build.MainCamera(art, "Camera", 0, 1.2f, -5);
+			Build.Add<UICamera>(cam.gameObject);
+			Build.Node("Camera_01", art, 0, 1.8f, -3);
+			Build.Node("Camera_02", art, 0, 0.6f, -3);
+			GameObject bg = Build.Node("BackGround", art, 0, 1.2f, 5);
+			Build.Add<BoxCollider>(bg, c => c.size = new Vector3(20, 12, 0.1f));
+			Build.Add<NGUIEventDelegate>(bg);
+			GameObject prince = WJUtils.InstantiatePrefab(RoleTemplate.Tem("1002").PrefabPathName, art, true);
+			prince.name = "prince";
+
+			// UI: the heart bar, the Next button (shown when the bar is full), the picker on the right.
+			GameObject bar = Build.Node("HeartProgressBar", top, 0, -60);
+			Build.Add<UIProgressBar>(bar, b => { b.width = 400; b.height = 40; b.depth = 10; });
+			Build.Add<ParticleSystem>(Build.Node("EffectParticle", bar));
+			Build.Add<ParticleSystem>(Build.Node("ThumbParticle", bar));
+			Build.Add<HeartProgressBar>(bar);
+			Build.Button(topRight, "NextSceneBtn", null, null, -80, -80).gameObject.SetActive(false);
+			Picker(uiRoot, "PrinceScrollContainer", P004Types, 300, 0, new Vector2(-60, 0));
+
+			// The scene object.
+			GameObject scene = Build.Node("P004");
+			Build.Add<RandomIdleController>(scene);
+			Build.Add<P004Scene>(scene);
+		}
+	}
+}
