@@ -56,12 +56,14 @@ public class DirectorAuto : DirectorBase
         videoIndex = video;
         string xmlName = GameProgressData.VideoName + videoIndex;
         string dressName = GameProgressData.DressName + videoIndex;
-        if (roleXML.LoadXML(xmlName) == null)
+        SavedType saved = roleXML.LoadXML(xmlName);
+        if (saved == null)
         {
             Debug.LogError("No XML files");
         }
         else
         {
+            roleXML.savedType = saved;
             princess.LoadDress(dressName);
         }
 

@@ -38,6 +38,10 @@ namespace UnityEngine {
 			}
 		}
 		public bool CompareTag(string tag) { return this.tag == tag; }
+		// Active scene objects with that tag.
+		public static GameObject[] FindGameObjectsWithTag(string tag) {
+			return s_All.Where(g => !g.m_Destroyed && g.activeInHierarchy && g.tag == tag).ToArray();
+		}
 
 		public void SetActive(bool value) {
 			if (m_ActiveSelf == value) return;
