@@ -248,6 +248,8 @@ namespace DG.Tweening {
 
 		// Kills the running tweens whose id or target is targetOrId; returns how many.
 		public static int Kill(object targetOrId, bool complete = false) {
+			// As DOTween: a null target or id kills nothing (not every tween without one).
+			if (targetOrId == null) return 0;
 			int n = 0;
 			foreach (Tween t in tweens.ToArray()) {
 				if (t.active && !t.isSequenced && (Equals(t.id, targetOrId) || Equals(t.target, targetOrId))) {

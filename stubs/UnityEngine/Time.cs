@@ -13,6 +13,8 @@ namespace UnityEngine {
 		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; internal set; }
 		internal static float s_LevelLoadTime;
+		// How many times the clock was started afresh (Reset).
+		internal static int s_Runs;
 
 		internal static void Advance() {
 			unscaledDeltaTime = FrameStep;
@@ -27,6 +29,7 @@ namespace UnityEngine {
 			timeScale = 1f;
 			fixedDeltaTime = 0.02f;
 			frameCount = 0;
+			s_Runs++;
 		}
 	}
 }

@@ -24,6 +24,7 @@ public static class WJUtils {
 	internal static Texture2D sLastScreenshot;
 	static bool sAdsVisible;
 	static readonly Dictionary<string, float> sLastClick = new Dictionary<string, float>();
+	static int sClickRun;
 
 	static void Record(string call) {
 		Calls.Add(call);
@@ -86,8 +87,13 @@ public static class WJUtils {
 
 	public static bool CanClick(float interval) { return CanClick(string.Empty, interval); }
 
-	// False while less than interval seconds (real time) have passed since the last accepted click of the key.
+	// False while less than interval seconds (real time) have passed since the last accepted click of the key (clicks
+	// from before the engine was started afresh do not count).
 	public static bool CanClick(string key, float interval) {
+		if (sClickRun != Time.s_Runs) {
+			sLastClick.Clear();
+			sClickRun = Time.s_Runs;
+		}
 		float now = Time.realtimeSinceStartup, last;
 		if (sLastClick.TryGetValue(key, out last) && now - last < interval) return false;
 		sLastClick[key] = now;
