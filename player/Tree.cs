@@ -56,7 +56,6 @@ namespace Player {
 				case ParticleSystem ps: return ps.isPlaying ? "playing" : "";
 				case Animator an when an.runtimeAnimatorController != null:
 					return an.runtimeAnimatorController.states.Where(st => an.GetCurrentAnimatorStateInfo(0).IsName(st.name)).Select(st => st.name).FirstOrDefault() ?? "";
-				case Animator a: return a.runtimeAnimatorController == null ? "" : "'" + a.runtimeAnimatorController.states.Select(s => s.name).FirstOrDefault(n => a.GetCurrentAnimatorStateInfo(0).IsName(n)) + "'";
 				case Renderer r: return string.Join(",", r.sharedMaterials.Select(m => m == null ? "-" : m.name + (m.mainTexture != null ? "(" + m.mainTexture.name + ")" : "")));
 				default: return "";
 			}

@@ -16,10 +16,10 @@ public delegate void ED_Void_S(string value);
 /// </summary>
 public enum ScrollState {
 	Init,
-	Showing,
 	Showed,
-	Hiding,
-	Hided
+	Hided,
+	Showing,
+	Hiding
 }
 
 /// <summary>

@@ -141,6 +141,8 @@ public class ScrollItem : MonoBehaviour
 			// The dragged icon sits at the row's Offset from the finger and shows its drag sprite.
 			if (Template.Offset != string.Empty) transform.localPosition += WJUtils.ParseVector3String(Template.Offset);
 			if (Template.IconDrag != string.Empty) mIcon.spriteName = Template.IconDrag;
+			// It catches up with the finger: this first move is the whole pull so far.
+			delta = mTotalDelta;
 		}
 		if (!Template.CanDrag) return;
 
