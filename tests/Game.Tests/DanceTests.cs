@@ -23,6 +23,12 @@ namespace Game.Tests {
 			int d = Dance(holder);
 			if (d > 0 && (moves.Count == 0 || moves[moves.Count - 1] != d)) moves.Add(d);
 		}
+		// Enters with the three hearts it costs (with fewer the heart dialog covers the scene).
+		static void Enter(params string[] then) {
+			Singleton<GameProgressData>.Instance.SaveCollectHeart(3);
+			Run("load DanceScene");
+			Run(then);
+		}
 		static Schedule Clock(string director) { return GameObject.Find("PBase/" + director).GetComponent<Schedule>(); }
 
 		// A routine saved as slot 0: moves 2 then 1, Heart at 0.5 s and Star at 1.2 s of the routine's clock.
@@ -39,7 +45,7 @@ namespace Game.Tests {
 
 		[Fact]
 		public void AManualRoutineIsDancedInOrderWithItsTappedEffectsThenFireworksAndItIsSaved() {
-			Run("load DanceScene", "wait 1", "tap Move3", "wait 2", "tap Move1", "wait 2");
+			Enter("wait 1", "tap Move3", "wait 2", "tap Move1", "wait 2");
 			Assert.Equal("dance_move_3", GameObject.Find("UI Root/Manual/SlotBar/Slot1/Icon").GetComponent<UISprite>().spriteName);
 			Run("tap Start");
 
@@ -83,7 +89,7 @@ namespace Game.Tests {
 
 		[Fact]
 		public void APreviewLightsTheRimUntilTheMoveEndsAndEffectsWaitForTheRoutinesClock() {
-			Run("load DanceScene", "wait 1", "tap Start", "wait 0.5");
+			Enter("wait 1", "tap Start", "wait 0.5");
 			// No moves, no routine.
 			Assert.NotNull(GameObject.Find("UI Root/Manual/MoveBar"));
 
@@ -105,7 +111,7 @@ namespace Game.Tests {
 		[Fact]
 		public void AReplayDancesTheSavedOrderAndFiresEachEffectOnceAtItsTime() {
 			SaveRoutine();
-			Run("load DanceScene", "wait 0.1");
+			Enter("wait 0.1");
 			Assert.NotNull(GameObject.Find("PBase/SceneAuto"));
 			Assert.Null(GameObject.Find("PBase/SceneManual"));
 
@@ -134,7 +140,7 @@ namespace Game.Tests {
 		[Fact]
 		public void PausingHoldsTheReplayAndResumingRestartsOnlyMarkedParticles() {
 			SaveRoutine();
-			Run("load DanceScene");
+			Enter();
 			for (int frames = 0; frames < 300 && Clock("SceneAuto/DirectorAuto") == null; frames++) EngineLoop.Step();
 			Schedule clock = Clock("SceneAuto/DirectorAuto");
 			Assert.True(Effect("StageLight").isPlaying);

@@ -64,6 +64,11 @@ namespace Game.Tests {
 			Run("load PhotoScene", "wait 0.5");
 			Assert.NotNull(GameObject.Find("UI Root/HeartInfoDialog(Clone)"));
 			Assert.Equal(2, data.GetCollectHeart());
+			// The dialog covers the scene: its menu takes no touches; its close goes back to Main.
+			Run("wait 3", "tap Container2/DoubleItems/photo_01(clone)/Icon", "wait 0.6");
+			Assert.Null(GameObject.Find("Container2/SubScroll"));
+			Run("tap ButtonClose", "wait 3");
+			Assert.Equal("Main", Application.loadedLevelName);
 
 			data.SaveCollectHeart(3);
 			Run("load PhotoScene", "wait 0.5");
