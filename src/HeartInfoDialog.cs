@@ -9,17 +9,14 @@ public class HeartInfoDialog : PopupBoxBase {
 
 	public static void ShowDialog(PBase scene) {
 		GameObject go = WJUtils.InstantiatePrefab("UI/Prefabs/HeartInfoDialog", GameObject.Find("UI Root"), true);
-		HeartInfoDialog dialog = go.GetComponent<HeartInfoDialog>() ?? go.AddComponent<HeartInfoDialog>();
+		HeartInfoDialog dialog = go.GetComponent<HeartInfoDialog>();
 		dialog.mScene = scene;
 		dialog.Show(null, PopupMode.ScaleOutbackWithAlpha);
 	}
 
 	protected override void SuperAwake() {
 		base.SuperAwake();
-		UIButton close = WJUtils.FindComponent<UIButton>(gameObject, "ButtonClose");
-		if (close != null) {
-			close.onClick.Add(new EventDelegate(OnClickClose));
-		}
+		WJUtils.FindComponent<UIButton>(gameObject, "ButtonClose").onClick.Add(new EventDelegate(OnClickClose));
 	}
 
 	protected void OnClickClose() {

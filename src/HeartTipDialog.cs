@@ -7,16 +7,13 @@ using UnityEngine;
 public class HeartTipDialog : PopupBoxBase {
 	public static void ShowDialog(PBase scene) {
 		GameObject go = WJUtils.InstantiatePrefab("UI/Prefabs/HeartTipDialog", GameObject.Find("UI Root"), true);
-		HeartTipDialog dialog = go.GetComponent<HeartTipDialog>() ?? go.AddComponent<HeartTipDialog>();
+		HeartTipDialog dialog = go.GetComponent<HeartTipDialog>();
 		dialog.Show(null, PopupMode.ScaleOutbackWithAlpha);
 	}
 
 	protected override void SuperAwake() {
 		base.SuperAwake();
-		UIButton close = WJUtils.FindComponent<UIButton>(gameObject, "ButtonClose");
-		if (close != null) {
-			close.onClick.Add(new EventDelegate(OnClickClose));
-		}
+		WJUtils.FindComponent<UIButton>(gameObject, "ButtonClose").onClick.Add(new EventDelegate(OnClickClose));
 	}
 
 	protected void OnClickClose() {

@@ -70,8 +70,7 @@ public class PrinceRole : MonoBehaviour {
 
 	protected virtual void SuperAwake()
 	{
-		// Order matters: InitDresses calls PutonDress, which needs the shadow, the body and the
-		// dress objects.
+		// Order matters: InitDresses calls PutonDress, which needs the body and the dress objects.
 		mShadow = RoleUtils.CreateShadow (gameObject);
 		InitBody ();
 		InitDressObjects ();

@@ -58,7 +58,6 @@ namespace UnityEngine {
 		public float length { get; set; } = 1f;
 		public WrapMode wrapMode { get; set; }
 		public AnimationEvent[] events { get { return m_Events.ToArray(); } set { m_Events = new List<AnimationEvent>(value ?? new AnimationEvent[0]); } }
-		public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
 
 		internal List<AnimationEvent> RawEvents { get { return m_Events; } }
 	}
@@ -208,7 +207,6 @@ namespace UnityEngine {
 		[NonSerialized] Dictionary<string, float> m_Floats = new Dictionary<string, float>();
 		[NonSerialized] Dictionary<string, int> m_Ints = new Dictionary<string, int>();
 		[NonSerialized] Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
-		[NonSerialized] HashSet<string> m_Triggers = new HashSet<string>();
 
 		[NonSerialized] bool m_Entered;
 		[NonSerialized] string m_Cur, m_Next;
@@ -229,7 +227,6 @@ namespace UnityEngine {
 		public int GetInteger(string name) { int v; return m_Ints.TryGetValue(name, out v) ? v : 0; }
 		public void SetFloat(string name, float value) { m_Floats[name] = value; }
 		public float GetFloat(string name) { float v; return m_Floats.TryGetValue(name, out v) ? v : 0f; }
-		public void SetTrigger(string name) { m_Triggers.Add(name); }
 
 		float LengthOf(string state) {
 			AnimatorState s = m_Controller != null ? m_Controller.Find(state) : null;
@@ -318,7 +315,6 @@ namespace UnityEngine {
 					bool ok = true;
 					foreach (AnimatorCondition c in t.conditions) if (!Holds(c)) { ok = false; break; }
 					if (!ok) continue;
-					foreach (AnimatorCondition c in t.conditions) m_Triggers.Remove(c.parameter);
 					CrossFade(t.to, t.duration);
 					if (m_Next == null && t.to == m_Cur) Play(t.to, 0, 0f);
 					return;
@@ -332,7 +328,7 @@ namespace UnityEngine {
 			if (m_Ints.TryGetValue(c.parameter, out iv)) num = iv;
 			else num = GetFloat(c.parameter);
 			switch (c.mode) {
-				case AnimatorConditionMode.If: return GetBool(c.parameter) || m_Triggers.Contains(c.parameter);
+				case AnimatorConditionMode.If: return GetBool(c.parameter);
 				case AnimatorConditionMode.IfNot: return !GetBool(c.parameter);
 				case AnimatorConditionMode.Greater: return num > c.threshold;
 				case AnimatorConditionMode.Less: return num < c.threshold;

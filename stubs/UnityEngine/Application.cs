@@ -22,13 +22,9 @@ namespace UnityEngine {
 				return Path.GetFullPath(dir);
 			}
 		}
-		public static string dataPath { get { return AppContext.BaseDirectory; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isEditor { get { return false; } }
 		public static int targetFrameRate { get; set; } = 60;
 		public static string loadedLevelName { get; internal set; } = "";
 
-		public static void LoadLevel(string name) { EngineLoop.RequestLoad(name, false, null); }
 		public static void LoadLevelAdditive(string name) { EngineLoop.RequestLoad(name, true, null); }
 		public static AsyncOperation LoadLevelAsync(string levelName) {
 			var op = new AsyncOperation();

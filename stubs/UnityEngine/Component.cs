@@ -43,7 +43,6 @@ namespace UnityEngine {
 				if (m_GameObject != null) EngineLoop.SyncLifecycle(m_GameObject);
 			}
 		}
-		public bool isActiveAndEnabled { get { return m_Enabled && m_GameObject.activeInHierarchy; } }
 	}
 
 	public sealed class Coroutine : YieldInstruction {
@@ -82,18 +81,5 @@ namespace UnityEngine {
 			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
 			return StartCoroutine((IEnumerator)m.Invoke(this, value == null ? null : new[] { value }));
 		}
-		public void StopCoroutine(IEnumerator routine) {
-			foreach (var co in m_Coroutines) if (co.m_Stack.Count > 0 && co.m_Stack.ToArray()[co.m_Stack.Count - 1] == routine) co.m_Done = true;
-		}
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.m_Done = true; }
-		public void StopCoroutine(string methodName) {
-			foreach (var co in m_Coroutines) {
-				var arr = co.m_Stack.ToArray();
-				if (arr.Length > 0 && arr[arr.Length - 1].GetType().Name.Contains("<" + methodName + ">")) co.m_Done = true;
-			}
-		}
-		public void StopAllCoroutines() { foreach (var co in m_Coroutines) co.m_Done = true; }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (YieldInstruction, WaitForSeconds, WaitForEndOfFrame, AsyncOperation): what coroutines wait on.
+// Stand-in for the Unity engine (YieldInstruction, WaitForSeconds, AsyncOperation): what coroutines wait on.
 namespace UnityEngine {
 
 	public class YieldInstruction { }
@@ -8,12 +8,9 @@ namespace UnityEngine {
 		public WaitForSeconds(float seconds) { m_Seconds = seconds; }
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-
 	public class AsyncOperation : YieldInstruction {
 		internal bool m_Done;
 		public bool isDone { get { return m_Done; } }
 		public float progress { get { return m_Done ? 1f : 0f; } }
-		public bool allowSceneActivation { get; set; } = true;
 	}
 }

@@ -272,7 +272,6 @@ namespace UnityEngine {
 					if (!go.m_Destroyed && go.transform.parent == null && !go.m_DontDestroy) DestroyGameObject(go);
 				s_DestroyQueue.RemoveAll(kv => kv.Key.m_Destroyed);
 				Application.loadedLevelName = name;
-				Time.s_LevelLoadTime = Time.time;
 			}
 			if (s_Scenes.TryGetValue(name, out System.Action build)) {
 				using (Defer()) build();

@@ -12,10 +12,7 @@ namespace UnityEngine {
 		public static bool GetMouseButton(int button) { return button == 0 && s_Down; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && s_Down && !s_WasDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && !s_Down && s_WasDown; }
-		public static int touchCount { get { return 0; } }
-		public static bool GetKeyDown(KeyCode key) { return s_KeysDown.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return s_KeysUp.Contains(key); }
-		public static bool GetKey(KeyCode key) { return s_KeysDown.Contains(key); }
 
 		// The player's feed: the mouse state from the next frame on; a key goes down next frame and up the one after.
 		public static void FeedMouse(Vector3 screenPos, bool down) { s_NextPos = screenPos; s_NextDown = down; }

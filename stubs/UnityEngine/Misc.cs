@@ -82,11 +82,9 @@ namespace UnityEngine {
 		public float stoppingDistance { get; set; }
 
 		[NonSerialized] bool m_HasPath, m_Stopped;
-		[NonSerialized] Vector3 m_Destination, m_Velocity;
+		[NonSerialized] Vector3 m_Destination;
 
 		public Vector3 destination { get { return m_Destination; } set { SetDestination(value); } }
-		public Vector3 velocity { get { return m_Velocity; } }
-		public float remainingDistance { get { return m_HasPath ? Vector3.Distance(transform.position, m_Destination) : 0f; } }
 
 		public bool SetDestination(Vector3 target) {
 			m_Destination = target;
@@ -94,18 +92,16 @@ namespace UnityEngine {
 			m_Stopped = false;
 			return true;
 		}
-		public void Stop() { m_Stopped = true; m_Velocity = Vector3.zero; }
+		public void Stop() { m_Stopped = true; }
 		public void Resume() { m_Stopped = false; }
 
 		void Update() {
-			m_Velocity = Vector3.zero;
 			if (!m_HasPath || m_Stopped) return;
 			Vector3 to = m_Destination - transform.position;
 			float dist = to.magnitude;
 			if (dist <= stoppingDistance || dist < 1e-5f) return;
 			Vector3 dir = to / dist;
 			transform.position += dir * Math.Min(speed * Time.deltaTime, dist - stoppingDistance);
-			m_Velocity = dir * speed;
 			Vector3 flat = new Vector3(dir.x, 0f, dir.z);
 			if (flat.sqrMagnitude > 1e-8f) transform.rotation = Quaternion.LookRotation(flat);
 		}

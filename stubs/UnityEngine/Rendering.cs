@@ -116,10 +116,6 @@ namespace UnityEngine {
 			if (m_Width <= 0 || m_Height <= 0) return BlankColor;
 			return Pixels[Mathf.Clamp(y, 0, m_Height - 1) * m_Width + Mathf.Clamp(x, 0, m_Width - 1)];
 		}
-		public void SetPixel(int x, int y, Color color) {
-			if (x < 0 || y < 0 || x >= m_Width || y >= m_Height) return;
-			Pixels[y * m_Width + x] = color;
-		}
 		public Color[] GetPixels() { return (Color[])Pixels.Clone(); }
 		public void SetPixels(Color[] colors) {
 			if (colors == null || colors.Length != m_Width * m_Height) throw new ArgumentException("SetPixels: array size does not match the texture");

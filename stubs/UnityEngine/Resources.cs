@@ -49,7 +49,6 @@ namespace UnityEngine {
 		}
 
 		public static void UnloadAsset(Object assetToUnload) { }
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { m_Done = true }; }
 
 		internal static void Reset() { s_Loaded.Clear(); }
 	}

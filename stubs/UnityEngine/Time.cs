@@ -7,12 +7,10 @@ namespace UnityEngine {
 		public static float deltaTime { get; internal set; }
 		public static float unscaledDeltaTime { get; internal set; }
 		public static float realtimeSinceStartup { get; internal set; }
-		public static float timeSinceLevelLoad { get { return time - s_LevelLoadTime; } }
 		public static float fixedTime { get { return time; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; internal set; }
-		internal static float s_LevelLoadTime;
 		// How many times the clock was started afresh (Reset).
 		internal static int s_Runs;
 
@@ -25,7 +23,7 @@ namespace UnityEngine {
 		}
 
 		internal static void Reset() {
-			time = deltaTime = unscaledDeltaTime = realtimeSinceStartup = s_LevelLoadTime = 0f;
+			time = deltaTime = unscaledDeltaTime = realtimeSinceStartup = 0f;
 			timeScale = 1f;
 			fixedDeltaTime = 0.02f;
 			frameCount = 0;

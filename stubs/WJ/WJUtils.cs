@@ -83,8 +83,6 @@ public static class WJUtils {
 
 	public static int RandomInt(int max) { return UnityEngine.Random.Range(0, max); }
 
-	public static int RandomInt(int min, int max) { return UnityEngine.Random.Range(min, max); }
-
 	public static bool CanClick(float interval) { return CanClick(string.Empty, interval); }
 
 	// False while less than interval seconds (real time) have passed since the last accepted click of the key (clicks

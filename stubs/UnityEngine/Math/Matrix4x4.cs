@@ -48,9 +48,6 @@ namespace UnityEngine {
 		public Vector4 GetColumn(int i) { return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]); }
 		public Vector4 GetRow(int i) { return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]); }
 
-		public void SetColumn(int i, Vector4 v) { this[0, i] = v.x; this[1, i] = v.y; this[2, i] = v.z; this[3, i] = v.w; }
-		public void SetRow(int i, Vector4 v) { this[i, 0] = v.x; this[i, 1] = v.y; this[i, 2] = v.z; this[i, 3] = v.w; }
-
 		public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b) {
 			Matrix4x4 r = new Matrix4x4();
 			for (int i = 0; i < 4; i++) {
@@ -107,36 +104,6 @@ namespace UnityEngine {
 			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z;
 			m.m33 = 1f;
 			return m;
-		}
-
-		public static Matrix4x4 Perspective(float fov, float aspect, float zNear, float zFar) {
-			float f = 1f / (float)Math.Tan(fov * Mathf.Deg2Rad * 0.5f);
-			Matrix4x4 m = new Matrix4x4();
-			m.m00 = f / aspect;
-			m.m11 = f;
-			m.m22 = -(zFar + zNear) / (zFar - zNear);
-			m.m23 = -2f * zFar * zNear / (zFar - zNear);
-			m.m32 = -1f;
-			return m;
-		}
-
-		public static Matrix4x4 Ortho(float left, float right, float bottom, float top, float zNear, float zFar) {
-			Matrix4x4 m = identity;
-			m.m00 = 2f / (right - left);
-			m.m11 = 2f / (top - bottom);
-			m.m22 = -2f / (zFar - zNear);
-			m.m03 = -(right + left) / (right - left);
-			m.m13 = -(top + bottom) / (top - bottom);
-			m.m23 = -(zFar + zNear) / (zFar - zNear);
-			return m;
-		}
-
-		public Matrix4x4 transpose {
-			get {
-				Matrix4x4 r = new Matrix4x4();
-				for (int i = 0; i < 4; i++) for (int j = 0; j < 4; j++) r[i, j] = this[j, i];
-				return r;
-			}
 		}
 
 		// General inverse by Gauss-Jordan elimination with partial pivoting; a singular matrix gives zero, as Unity.

@@ -83,13 +83,6 @@ namespace UnityEngine {
 			return a + 0f; // no negative zero
 		}
 
-		public static Quaternion AngleAxis(float angle, Vector3 axis) {
-			Vector3 n = axis.normalized;
-			float h = angle * Mathf.Deg2Rad * 0.5f;
-			float s = (float)Math.Sin(h);
-			return new Quaternion(n.x * s, n.y * s, n.z * s, (float)Math.Cos(h));
-		}
-
 		public static Quaternion Inverse(Quaternion q) {
 			float n = Dot(q, q);
 			if (n <= 0f) return identity;
@@ -140,8 +133,6 @@ namespace UnityEngine {
 			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
 		}
 
-		public static Quaternion Slerp(Quaternion a, Quaternion b, float t) { return SlerpUnclamped(a, b, Mathf.Clamp01(t)); }
-
 		public static Quaternion SlerpUnclamped(Quaternion a, Quaternion b, float t) {
 			float cos = Dot(a, b);
 			if (cos < 0f) {
@@ -165,11 +156,6 @@ namespace UnityEngine {
 			t = Mathf.Clamp01(t);
 			float s = Dot(a, b) < 0f ? -1f : 1f;
 			return Normalize(new Quaternion(a.x + (s * b.x - a.x) * t, a.y + (s * b.y - a.y) * t, a.z + (s * b.z - a.z) * t, a.w + (s * b.w - a.w) * t));
-		}
-
-		public static float Angle(Quaternion a, Quaternion b) {
-			float d = Math.Min(Math.Abs(Dot(a, b)), 1f);
-			return d > 0.999999f ? 0f : (float)Math.Acos(d) * 2f * Mathf.Rad2Deg;
 		}
 
 		public bool Equals(Quaternion other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w); }
