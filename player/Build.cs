@@ -82,6 +82,23 @@ namespace Player {
 			return Add<Camera>(go, c => { c.cullingMask = ~(1 << UILayer); c.depth = 0; });
 		}
 
+		// An NGUI anchor under UI Root (the base classes look them up by name), at a local position.
+		public static GameObject Anchor(GameObject uiRoot, string name, UIAnchor.Side side, float x = 0, float y = 0) {
+			GameObject a = Node(name, uiRoot, x, y);
+			Add<UIAnchor>(a, c => c.side = side);
+			return a;
+		}
+
+		// A mini-game's heart bar under the top anchor and its Next button (shown when the bar is full).
+		public static void HeartBarAndNext(GameObject top, GameObject topRight, float nextX, float nextY) {
+			GameObject bar = Node("HeartProgressBar", top, 0, -60);
+			Add<UIProgressBar>(bar, b => { b.width = 400; b.height = 40; b.depth = 10; });
+			Add<ParticleSystem>(Node("EffectParticle", bar));
+			Add<ParticleSystem>(Node("ThumbParticle", bar));
+			Add<HeartProgressBar>(bar);
+			Button(topRight, "NextSceneBtn", null, null, nextX, nextY).gameObject.SetActive(false);
+		}
+
 		// A sprite widget with a box collider of its size (what NGUI's touches hit).
 		public static UISprite Sprite(GameObject parent, string name, string sprite, float x = 0, float y = 0, int w = 100, int h = 100, int depth = 1) {
 			GameObject go = Node(name, parent, x, y);

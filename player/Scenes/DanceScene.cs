@@ -20,11 +20,10 @@ namespace Player {
 		public static void DanceScene() {
 			GameObject uiRoot = Build.UIRoot();
 			// The anchors the base classes look up (ads position, game menu, ads offsets).
-			System.Action<string, UIAnchor.Side> anchor = (name, side) => Build.Add<UIAnchor>(Build.Node(name, uiRoot), a => a.side = side);
-			anchor("Screen_Bottom", UIAnchor.Side.Bottom);
-			anchor("Screen_TopLeft", UIAnchor.Side.TopLeft);
-			anchor("Screen_BottomLeft", UIAnchor.Side.BottomLeft);
-			anchor("Screen_BottomRight", UIAnchor.Side.BottomRight);
+			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom);
+			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft);
+			Build.Anchor(uiRoot, "Screen_BottomLeft", UIAnchor.Side.BottomLeft);
+			Build.Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
 
 			GameObject art = Build.Node("Art");
 

@@ -17,13 +17,12 @@ namespace Player {
 			Build.MainCamera(null, "Main Camera");
 
 			// The NGUI anchors under UI Root that the base classes and the ads offsets look up.
-			System.Action<string, UIAnchor.Side> anchor = (name, side) => Build.Add<UIAnchor>(Build.Node(name, uiRoot), a => a.side = side);
-			anchor("Screen_Top", UIAnchor.Side.Top);
-			anchor("Screen_Bottom", UIAnchor.Side.Bottom);
-			anchor("Screen_TopLeft", UIAnchor.Side.TopLeft);
-			anchor("Screen_BottomLeft", UIAnchor.Side.BottomLeft);
-			anchor("Screen_BottomRight", UIAnchor.Side.BottomRight);
-			anchor("Screen_Center", UIAnchor.Side.Center);
+			Build.Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top);
+			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom);
+			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft);
+			Build.Anchor(uiRoot, "Screen_BottomLeft", UIAnchor.Side.BottomLeft);
+			Build.Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
+			Build.Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
 
 			// The studio library's root object; LoadingScene.GotoScene takes it off its parent.
 			Build.Node("_LBLibraryUnity_", uiRoot);

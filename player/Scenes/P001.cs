@@ -12,15 +12,10 @@ namespace Player {
 		[Scene]
 		public static void P001() {
 			GameObject uiRoot = Build.UIRoot();
-			System.Func<string, UIAnchor.Side, float, float, GameObject> anchor = (name, side, x, y) => {
-				GameObject a = Build.Node(name, uiRoot, x, y);
-				Build.Add<UIAnchor>(a, c => c.side = side);
-				return a;
-			};
-			GameObject top = anchor("Screen_Top", UIAnchor.Side.Top, 0, 384);
-			anchor("Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
-			anchor("Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
-			GameObject topRight = anchor("Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
+			GameObject top = Build.Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top, 0, 384);
+			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
+			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
+			GameObject topRight = Build.Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
 
 			// The art: the camera in front of the princess's face with its zoom clips, the background, the princess.
 			GameObject art = Build.Node("Art");
@@ -37,12 +32,7 @@ namespace Player {
 			Princess(art);
 
 			// UI: the heart bar, the Next button (shown when the bar is full), the picker on the right.
-			GameObject bar = Build.Node("HeartProgressBar", top, 0, -60);
-			Build.Add<UIProgressBar>(bar, b => { b.width = 400; b.height = 40; b.depth = 10; });
-			Build.Add<ParticleSystem>(Build.Node("EffectParticle", bar));
-			Build.Add<ParticleSystem>(Build.Node("ThumbParticle", bar));
-			Build.Add<HeartProgressBar>(bar);
-			Build.Button(topRight, "NextSceneBtn", null, null, -360, -150).gameObject.SetActive(false);
+			Build.HeartBarAndNext(top, topRight, -360, -150);
 			Picker(uiRoot, "MakeUpScrollContainer", P001Types, 400, 0, new Vector2(-60, 0));
 
 			// The scene object.
