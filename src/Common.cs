@@ -12,40 +12,36 @@ public static class Common {
 	}
 
 	#region Purchases
-	// The store's product ids (StoreTemplate's IapId per Store.StoreType name and "GetAll").
-	public const string IapIdGetAll = "com.torvilor.lovediary.getall";
-	public const string IapIdSpa = "com.torvilor.lovediary.spa";
-	public const string IapIdDate = "com.torvilor.lovediary.date";
-	public const string IapIdW_Dress = "com.torvilor.lovediary.w_dress";
-	public const string IapIdW_MakeUp = "com.torvilor.lovediary.w_makeup";
-	public const string IapIdM_Dress = "com.torvilor.lovediary.m_dress";
+	// A product counts as bought when it or the whole pack ("GetAll") is; the ids are StoreTemplate's.
+	private static bool IsBought(string storeType) {
+		return WJUtils.IsInAppPurchased(StoreTemplate.Tem(storeType).IapId, StoreTemplate.Tem("GetAll").IapId);
+	}
 
 	/// <summary>
 	/// The whole pack ("GetAll") is bought.
 	/// </summary>
 	public static bool IsInAppPurchased() {
-		return WJUtils.IsInAppPurchased(IapIdGetAll, IapIdGetAll);
+		return IsBought("GetAll");
 	}
 
-	// Each product counts as bought when it or the whole pack is.
 	public static bool IsSpaPurchased() {
-		return WJUtils.IsInAppPurchased(IapIdSpa, IapIdGetAll);
+		return IsBought("Spa");
 	}
 
 	public static bool IsDatePurchased() {
-		return WJUtils.IsInAppPurchased(IapIdDate, IapIdGetAll);
+		return IsBought("Date");
 	}
 
 	public static bool IsW_DressPurchased() {
-		return WJUtils.IsInAppPurchased(IapIdW_Dress, IapIdGetAll);
+		return IsBought("W_Dress");
 	}
 
 	public static bool IsW_MakeUpPurchased() {
-		return WJUtils.IsInAppPurchased(IapIdW_MakeUp, IapIdGetAll);
+		return IsBought("W_MakeUp");
 	}
 
 	public static bool IsM_DressPurchased() {
-		return WJUtils.IsInAppPurchased(IapIdM_Dress, IapIdGetAll);
+		return IsBought("M_Dress");
 	}
 
 	/// <summary>

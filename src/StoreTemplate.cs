@@ -2,9 +2,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// One store product per row, keyed by its Store.StoreType name (the name of the StoreItem object
-/// that shows it). IapId is the product id given to the billing calls; the ids are the same
-/// strings as Common's IapId constants, so a store item, a scroll item's lock and Common's
-/// purchase queries all ask about the same product. Icon is the sprite name of the store item.
+/// that shows it). IapId is the product id given to the billing calls, which a store item, a scroll item's lock
+/// and Common's purchase queries all ask about. Icon is the sprite name of the store item.
 /// </summary>
 public class StoreTemplate {
 	public string key;
@@ -23,49 +22,49 @@ public class StoreTemplate {
 			{
 				StoreTemplate template = new StoreTemplate();
 				template.key = "GetAll";
-				template.IapId = "com.torvilor.lovediary.getall";
+				template.IapId = "iap.getall";
 				template.Icon = "GetAll";
 				msData.Add(template.key, template);
 			}
 			{
 				StoreTemplate template = new StoreTemplate();
 				template.key = "NoAds";
-				template.IapId = "com.torvilor.lovediary.noads";
+				template.IapId = "iap.noads";
 				template.Icon = "NoAds";
 				msData.Add(template.key, template);
 			}
 			{
 				StoreTemplate template = new StoreTemplate();
 				template.key = "Spa";
-				template.IapId = "com.torvilor.lovediary.spa";
+				template.IapId = "iap.spa";
 				template.Icon = "Spa";
 				msData.Add(template.key, template);
 			}
 			{
 				StoreTemplate template = new StoreTemplate();
 				template.key = "Date";
-				template.IapId = "com.torvilor.lovediary.date";
+				template.IapId = "iap.date";
 				template.Icon = "Date";
 				msData.Add(template.key, template);
 			}
 			{
 				StoreTemplate template = new StoreTemplate();
 				template.key = "W_Dress";
-				template.IapId = "com.torvilor.lovediary.w_dress";
+				template.IapId = "iap.w_dress";
 				template.Icon = "W_Dress";
 				msData.Add(template.key, template);
 			}
 			{
 				StoreTemplate template = new StoreTemplate();
 				template.key = "W_MakeUp";
-				template.IapId = "com.torvilor.lovediary.w_makeup";
+				template.IapId = "iap.w_makeup";
 				template.Icon = "W_MakeUp";
 				msData.Add(template.key, template);
 			}
 			{
 				StoreTemplate template = new StoreTemplate();
 				template.key = "M_Dress";
-				template.IapId = "com.torvilor.lovediary.m_dress";
+				template.IapId = "iap.m_dress";
 				template.Icon = "M_Dress";
 				msData.Add(template.key, template);
 			}

@@ -34,7 +34,7 @@ namespace Game.Tests {
 		static void EnterAndBuy() {
 			Run("load P003", "wait 2.5");
 			Assert.NotNull(Find(Lock));
-			WJUtils.SetInAppPurchased(Common.IapIdSpa, true);
+			WJUtils.SetInAppPurchased(StoreTemplate.Tem("Spa").IapId, true);
 			Run("tap " + MiniStore + "/Close", "wait 1.5");
 			Assert.Null(Find(Lock));
 		}

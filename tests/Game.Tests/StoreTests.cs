@@ -45,7 +45,7 @@ namespace Game.Tests {
 			Run("tap " + MainStore + "/GetAll", "tap " + MainStore + "/Spa");
 			Wait(1.5f);
 
-			Assert.Equal(new[] { "InAppPurchase(9002, com.torvilor.lovediary.getall)", "InAppPurchase(9002, com.torvilor.lovediary.spa)" },
+			Assert.Equal(new[] { "InAppPurchase(9002, iap.getall)", "InAppPurchase(9002, iap.spa)" },
 				WJUtils.Calls.Skip(calls).Where(c => c.StartsWith("InAppPurchase")));
 			Assert.False(AnythingPurchased());
 			Assert.True(Shows(MainStore));
@@ -60,7 +60,7 @@ namespace Game.Tests {
 		// after the next purchase result.
 		[Fact]
 		public void WithTheWholePackBoughtTheStoreMarksItAndClosesAfterAPurchaseResult() {
-			WJUtils.SetInAppPurchased(Common.IapIdGetAll, true);
+			WJUtils.SetInAppPurchased(StoreTemplate.Tem("GetAll").IapId, true);
 			PopupScene();
 			Store.ShowMainStore();
 			Wait(0.5f);
@@ -125,7 +125,7 @@ namespace Game.Tests {
 			Assert.False(Common.IsSpaPurchased());
 			Assert.True(Shows("UI Root/SceneLockPanel(Clone)"));
 
-			WJUtils.SetInAppPurchased(Common.IapIdSpa, true);
+			WJUtils.SetInAppPurchased(StoreTemplate.Tem("Spa").IapId, true);
 			Wait(1.4f);
 			Assert.Null(Find("UI Root/SceneLockPanel(Clone)"));
 		}
