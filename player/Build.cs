@@ -89,6 +89,14 @@ namespace Player {
 			return a;
 		}
 
+		// The anchors the base classes look up in every scene (ads position, game menu, ads offsets).
+		public static void BaseAnchors(GameObject uiRoot) {
+			Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom);
+			Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft);
+			Anchor(uiRoot, "Screen_BottomLeft", UIAnchor.Side.BottomLeft);
+			Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
+		}
+
 		// A mini-game's heart bar under the top anchor and its Next button (shown when the bar is full).
 		public static void HeartBarAndNext(GameObject top, GameObject topRight, float nextX, float nextY) {
 			GameObject bar = Node("HeartProgressBar", top, 0, -60);

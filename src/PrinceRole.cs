@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using DG.Tweening;
 
 /// <summary>
 /// The prince (role "1002"), the counterpart of PrincessRole: puts on and takes off his dresses,
@@ -50,7 +51,17 @@ public class PrinceRole : MonoBehaviour {
 
 	protected static T Replace<T>(string key, GameObject go) where T : PrinceRole
 	{
-		return RoleUtils.Replace<T>(key, go);
+		// The new role takes the old object's parent and local transform, and the old object is
+		// destroyed at the end of the frame.
+		GameObject dv = WJUtils.InstantiatePrefab(RoleTemplate.Tem(key).PrefabPathName, go.transform.parent.gameObject, false);
+		dv.name = key;
+		T replacedT = dv.AddComponent<T>();
+		replacedT.transform.localPosition = go.transform.localPosition;
+		replacedT.transform.localScale = go.transform.localScale;
+		replacedT.transform.localRotation = go.transform.localRotation;
+
+		Destroy(go);
+		return replacedT;
 	}
 
 	void Awake()
@@ -71,7 +82,10 @@ public class PrinceRole : MonoBehaviour {
 	protected virtual void SuperAwake()
 	{
 		// Order matters: InitDresses calls PutonDress, which needs the body and the dress objects.
-		mShadow = RoleUtils.CreateShadow (gameObject);
+		// The shadow starts fully transparent and becomes visible only through ShowShadow.
+		mShadow = WJUtils.InstantiatePrefab ("Entities/Items/Prefab/shadow", gameObject, true);
+		mShadow.transform.localScale = new Vector3 (1.2f, 1f, 1.6f);
+		mShadow.renderer.material.color = new Color (1, 1, 1, 0);
 		InitBody ();
 		InitDressObjects ();
 		InitDresses ();
@@ -220,10 +234,19 @@ public class PrinceRole : MonoBehaviour {
 		{
 			LoadDress(dressType, dressKey, dvTemplate.ResName);
 
-			//装扮特效
-			if(isParticles)
+			//装扮特效: EffectPoint and EffectName are paired by index; points are found once.
+			if(isParticles && dvTemplate.EffectName != string.Empty && dvTemplate.EffectPoint != string.Empty)
 			{
-				RoleUtils.ShowDressEffects(gameObject, dvTemplate, mEffectPoints);
+				string[] effectPoints = dvTemplate.EffectPoint.Split(',');
+				string[] effectNames = dvTemplate.EffectName.Split(',');
+				for(int i=0; i<effectNames.Length; i++)
+				{
+					if(!mEffectPoints.ContainsKey(effectPoints[i]))
+					{
+						mEffectPoints.Add(effectPoints[i], WJUtils.FindGameObjectByNameInAllChildren(gameObject, effectPoints[i]));
+					}
+					Common.ShowParticles(effectNames[i], mEffectPoints[effectPoints[i]], 5f, true);
+				}
 			}
 		}
 	}
@@ -260,7 +283,10 @@ public class PrinceRole : MonoBehaviour {
 
 	public void ShowShadow()
 	{
-		RoleUtils.ShowShadow (mShadow);
+		mShadow.SetActive (true);
+		// DOKill stops a fade that is still running.
+		mShadow.renderer.material.DOKill ();
+		mShadow.renderer.material.DOColor (new Color(1,1,1,.2f), 0.3f);
 	}
 
 	/// <summary>

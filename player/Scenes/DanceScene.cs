@@ -19,11 +19,7 @@ namespace Player {
 		[Scene]
 		public static void DanceScene() {
 			GameObject uiRoot = Build.UIRoot();
-			// The anchors the base classes look up (ads position, game menu, ads offsets).
-			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft);
-			Build.Anchor(uiRoot, "Screen_BottomLeft", UIAnchor.Side.BottomLeft);
-			Build.Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
+			Build.BaseAnchors(uiRoot);
 
 			GameObject art = Build.Node("Art");
 

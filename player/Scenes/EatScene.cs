@@ -14,11 +14,7 @@ namespace Player {
 		public static void EatScene() {
 			GameObject uiRoot = Build.UIRoot();
 			Build.MainCamera(null, "Main Camera");
-			// The anchors the base classes look up (ads position, game menu, ads offsets).
-			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft);
-			Build.Anchor(uiRoot, "Screen_BottomLeft", UIAnchor.Side.BottomLeft);
-			Build.Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
+			Build.BaseAnchors(uiRoot);
 			// The finger hint (a Spine finger) pointing from the table to the roles.
 			GameObject finger = Build.Node("finger", uiRoot, -100, -150);
 			Build.Add<SkeletonAnimation>(finger);

@@ -18,10 +18,7 @@ namespace Player {
 
 			// The NGUI anchors under UI Root that the base classes and the ads offsets look up.
 			Build.Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top);
-			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft);
-			Build.Anchor(uiRoot, "Screen_BottomLeft", UIAnchor.Side.BottomLeft);
-			Build.Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
+			Build.BaseAnchors(uiRoot);
 			Build.Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
 
 			// The studio library's root object; LoadingScene.GotoScene takes it off its parent.

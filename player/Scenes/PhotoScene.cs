@@ -14,11 +14,7 @@ namespace Player {
 		[Scene]
 		public static void PhotoScene() {
 			GameObject uiRoot = Build.UIRoot();
-			// The anchors the base classes look up (ads position, game menu, ads offsets).
-			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft);
-			Build.Anchor(uiRoot, "Screen_BottomLeft", UIAnchor.Side.BottomLeft);
-			Build.Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
+			Build.BaseAnchors(uiRoot);
 
 			// The room: the camera looks along +z at the wall; the roles stand on the floor in front of it.
 			GameObject art = Build.Node("Art");
