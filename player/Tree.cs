@@ -49,6 +49,7 @@ namespace Player {
 			switch (c) {
 				case UILabel l: return "\"" + l.text + "\" a=" + F(l.alpha);
 				case UISprite s: return "'" + s.spriteName + "' a=" + F(s.alpha) + (s.fillAmount < 1f ? " fill=" + F(s.fillAmount) : "");
+				case UITexture x: return "'" + (x.mainTexture != null ? x.mainTexture.name : "") + "' a=" + F(x.alpha);
 				case UIProgressBar b: return "value=" + F(b.value) + " a=" + F(b.alpha);
 				case UIWidget w: return "a=" + F(w.alpha);
 				case UIPanel p: return "a=" + F(p.alpha);

@@ -1,4 +1,4 @@
-// Replacement for NGUI's widgets and plain components (UIRect, UIWidget, UIBasicSprite, UISprite, UILabel, UIPanel, UIProgressBar, UIAtlas, UISpriteData, UIAnchor, UIScrollView, UIDragScrollView): they keep their state.
+// Replacement for NGUI's widgets and plain components (UIRect, UIWidget, UIBasicSprite, UISprite, UITexture, UILabel, UIPanel, UIProgressBar, UIAtlas, UISpriteData, UIAnchor, UIScrollView, UIDragScrollView): they keep their state.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -59,6 +59,12 @@ public class UISprite : UIBasicSprite {
 		width = sp.width;
 		height = sp.height;
 	}
+}
+
+public class UITexture : UIBasicSprite {
+	Texture mTexture;
+
+	public Texture mainTexture { get { return mTexture; } set { mTexture = value; } }
 }
 
 public class UILabel : UIWidget {

@@ -6,12 +6,11 @@ using Xunit;
 namespace Game.Tests {
 
 	// The dance scene: the manual mode (a routine of moves, the effects tapped while it is danced, the fireworks and
-	// the saved routine), the auto mode's replay of a saved routine with pause and resume, and the entry's heart cost.
+	// the saved routine), and the auto mode's replay of a saved routine with pause and resume (the entry's heart cost: MainTests).
 	public class DanceTests : GameTest {
 
 		public override void Dispose() {
 			GameProgressData.CurrentVideoIndex = -1;
-			LoadingScene.IsLoading = false;
 			PMiniGame.sGameEnterTimes = 0;
 			base.Dispose();
 		}
@@ -161,18 +160,6 @@ namespace Game.Tests {
 			Assert.True(Effect("StageLight").isPlaying);
 			Assert.False(Effect("Heart").isPlaying);
 			Assert.Equal(1f, GameObject.Find("Art/Princess/1001").GetComponent<Animator>().speed);
-		}
-
-		[Fact]
-		public void EnteringTakesThreeHeartsOrShowsTheHeartDialog() {
-			Singleton<GameProgressData>.Instance.SaveCollectHeart(3);
-			Run("load DanceScene", "wait 1");
-			Assert.Equal(0, Singleton<GameProgressData>.Instance.GetCollectHeart());
-			Assert.Null(GameObject.Find("UI Root/HeartInfoDialog(Clone)"));
-
-			Run("load DanceScene", "wait 1");
-			Assert.Equal(0, Singleton<GameProgressData>.Instance.GetCollectHeart());
-			Assert.NotNull(GameObject.Find("UI Root/HeartInfoDialog(Clone)"));
 		}
 	}
 }

@@ -28,8 +28,10 @@ namespace Game.Tests {
 			return o.ToString();
 		}
 
+		// A test may end mid-load (a scene's GotoScene): the next one starts with no load running.
 		public virtual void Dispose() {
 			EngineLoop.Reset();
+			LoadingScene.IsLoading = false;
 			try { Directory.Delete(DataDir, true); } catch (IOException) { }
 		}
 	}

@@ -10,7 +10,6 @@ namespace Game.Tests {
 	public class SceneFlowTests : GameTest {
 
 		public override void Dispose() {
-			LoadingScene.IsLoading = false;
 			GameProgressData.GameLevel = 0;
 			WJUtils.Calls.Clear();
 			SoundTemplate.Dic().Remove("Test:Music");
