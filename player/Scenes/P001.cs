@@ -16,6 +16,7 @@ namespace Player {
 			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
 			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
 			GameObject topRight = Build.Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
+			Build.Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
 
 			// The art: the camera in front of the princess's face with its zoom clips, the background, the princess.
 			GameObject art = Build.Node("Art");

@@ -16,6 +16,7 @@ namespace Player {
 			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
 			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
 			GameObject topRight = Build.Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
+			Build.Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
 
 			// The 3D art: the camera (its UICamera sends the touches on the prince and the background), its framing
 			// points, the background behind the prince and the prince at the origin.

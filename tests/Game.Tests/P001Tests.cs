@@ -38,6 +38,14 @@ namespace Game.Tests {
 		}
 
 		[Fact]
+		public void ALockedItemOpensTheMiniStoreWhoseCloseClosesIt() {
+			Run("load P001", "wait 2", "tap Brow_04", "wait 1");
+			Assert.NotNull(GameObject.Find("UI Root/Screen_Center/MiniStore(Clone)/W_MakeUp"));
+			Run("tap MiniStore(Clone)/Close", "wait 1");
+			Assert.Null(GameObject.Find("MiniStore(Clone)"));
+		}
+
+		[Fact]
 		public void ABrushPaintsItsCanvasAndCountsOnceButNotOffTheFace() {
 			Run("load P001", "wait 2", "tap LipstickTab", "wait 0.5");
 

@@ -55,6 +55,14 @@ namespace Game.Tests {
 		}
 
 		[Fact]
+		public void ALockedItemOpensTheMiniStoreWhoseCloseClosesIt() {
+			Run("load P004", "wait 2", "tap Hair_M04", "wait 1");
+			Assert.NotNull(GameObject.Find("UI Root/Screen_Center/MiniStore(Clone)/M_Dress"));
+			Run("tap MiniStore(Clone)/Close", "wait 1");
+			Assert.Null(GameObject.Find("MiniStore(Clone)"));
+		}
+
+		[Fact]
 		public void DraggingThePrinceTurnsHim() {
 			Run("load P004", "wait 2");
 			Run("drag Art/prince 300,400", "wait 0.5");
