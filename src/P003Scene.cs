@@ -409,8 +409,6 @@ public class P003Scene : PMiniGame
         Material saveMaterial = new Material(Shader.Find("Custom/CanvasCleanEffectSave"));
         for (int i = 0; i < 5; i++)
         {
-            // Only the nails painted since the brush was chosen (isDirty) are saved.
-            if (!mFingernailElementArray[i].isDirty) continue;
             XMCanvas canvasObj = mFingernailElementArray[i].FingerCanvas;
             saveMaterial.SetTexture("_MainTex", canvasObj.CanvasMaterial.GetTexture("_MainTex"));
             saveMaterial.SetTexture("_TargetTex", canvasObj.CanvasMaterial.GetTexture("_TargetTex"));

@@ -81,15 +81,15 @@ namespace Game.Tests {
 			Assert.Equal("", Hands("Ring3"));
 		}
 
-		// Polish on finger 2 is saved on release; its new shape takes the saved nail, while an unpainted finger's new shape
-		// keeps its own.
+		// Before any polish a finger's new shape keeps its own nail; polish is saved on release, and then a new shape takes
+		// the saved nail.
 		[Fact]
-		public void AShapeChangeKeepsThePaintedNail() {
+		public void AShapeChangeKeepsTheSavedNail() {
 			EnterAndBuy();
 			Texture own2 = Canvas(2, 3), own3 = Canvas(3, 3);
+			Put("Shape", "shape01", "A_3/shape_01");
 			Put("Polish", "polish01", "A_2/shape_01");
 			Put("Shape", "shape01", "A_2/shape_01");
-			Put("Shape", "shape01", "A_3/shape_01");
 			Assert.False(Nail(2, 1).activeSelf);
 			Assert.True(Nail(2, 3).activeSelf);
 			Assert.True(Nail(3, 3).activeSelf);
@@ -98,12 +98,12 @@ namespace Game.Tests {
 		}
 
 		[Fact]
-		public void LeavingWritesThePaintedNailsOnly() {
+		public void APolishReleaseSavesAllFiveNailsAndLeavingWritesThem() {
 			EnterAndBuy();
 			Put("Polish", "polish01", "A_2/shape_01");
 			Run("tap Goback", "wait 1");
 			for (int i = 0; i < 5; i++)
-				Assert.Equal(i == 2, File.Exists(Path.Combine(DataDir, "Fingernail" + i + ".png")));
+				Assert.True(File.Exists(Path.Combine(DataDir, "Fingernail" + i + ".png")));
 		}
 
 		[Fact]
