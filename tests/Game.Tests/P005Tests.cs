@@ -82,6 +82,20 @@ namespace Game.Tests {
 			Assert.Equal(0.1f, Bar(), 3);
 		}
 
+		// A tool dragged off the tray follows the touch; let go away from the prince, it glides back to its place.
+		[Fact]
+		public void ADraggedToolGoesBackToTheTray() {
+			Run("load P005", "wait 2");
+			Transform razor = GameObject.Find("UI Root/Screen_Bottom/TrayContainer/ControlRoot/Razor").transform;
+			Vector3 home = razor.localPosition;
+			Run("drag Razor 300,500");
+			// 0.1 s after the release it is on its way back; by 0.3 s it is home.
+			Assert.True(razor.localPosition.y > home.y + 100);
+			Run("wait 0.25");
+			Assert.Equal(home.x, razor.localPosition.x, 2);
+			Assert.Equal(home.y, razor.localPosition.y, 2);
+		}
+
 		[Fact]
 		public void TheTraysToolsAreInertUntilItHasMovedIn() {
 			Run("load P005", "wait 0.3", "drag Razor Bubble01", "wait 1");

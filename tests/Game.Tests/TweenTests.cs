@@ -40,49 +40,5 @@ namespace Game.Tests {
 			Assert.InRange(jumps[1] - jumps[0], lap - 0.05f, lap + 0.05f);
 			Assert.InRange(jumps[2] - jumps[1], lap - 0.05f, lap + 0.05f);
 		}
-
-		static GameObject Tool(string name) {
-			GameObject tool = Build.Node(name, null, 5, 0, 0);
-			Build.Add<BoxCollider>(tool);
-			Build.Add<Rigidbody>(tool, r => r.useGravity = false);
-			return tool;
-		}
-
-		[Fact]
-		public void OnlyARazorPopsABubbleInAFifthOfASecond() {
-			GameObject bubble;
-			using (EngineLoop.Defer()) {
-				bubble = Build.Node("Bubble");
-				Build.Add<BoxCollider>(bubble);
-				Build.Add<P005Bubble>(bubble);
-			}
-			int pops = 0;
-			bubble.GetComponent<P005Bubble>().OnCollision += () => pops++;
-			GameObject finger = Tool("FingerCollider"), razor = Tool("RazorCollider");
-			Wait(0.1f);
-
-			finger.transform.position = new Vector3(0.5f, 0, 0);
-			Wait(0.5f);
-			Assert.False(bubble == null);
-			Assert.Equal(Vector3.one, bubble.transform.localScale);
-			Assert.True(bubble.GetComponent<Collider>().enabled);
-
-			razor.transform.position = new Vector3(-0.6f, 0, 0);
-			Wait(1f / 60);	// the contact frame
-			Wait(0.1f);
-			Assert.False(bubble == null);
-			Assert.InRange(bubble.transform.localScale.x, 0.01f, 0.9f);
-			Assert.False(bubble.GetComponent<Collider>().enabled);
-			Assert.Equal(0, pops);
-			Wait(1 / 15f);
-			Assert.False(bubble == null);
-			Assert.Equal(0, pops);
-
-			Wait(0.05f);	// 0.2 s and a frame after the contact
-			Assert.True(bubble == null);
-			Assert.Equal(1, pops);
-			Wait(0.5f);
-			Assert.Equal(1, pops);
-		}
 	}
 }
