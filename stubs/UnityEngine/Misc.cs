@@ -76,7 +76,7 @@ namespace UnityEngine {
 	}
 
 	// Walks in a straight line toward destination at speed (turning to face the way it walks) until it is within
-	// stoppingDistance; no navigation mesh. Stop halts it; Resume or a new SetDestination sets it going again.
+	// stoppingDistance; no navigation mesh. Stop halts it; a new SetDestination sets it going again.
 	public class NavMeshAgent : Behaviour {
 		public float speed { get; set; } = 3.5f;
 		public float stoppingDistance { get; set; }
@@ -93,7 +93,6 @@ namespace UnityEngine {
 			return true;
 		}
 		public void Stop() { m_Stopped = true; }
-		public void Resume() { m_Stopped = false; }
 
 		void Update() {
 			if (!m_HasPath || m_Stopped) return;
