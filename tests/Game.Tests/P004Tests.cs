@@ -9,7 +9,6 @@ namespace Game.Tests {
 	public class P004Tests : GameTest {
 
 		public override void Dispose() {
-			LoadingScene.IsLoading = false;
 			GameProgressData.GameLevel = 0;
 			PMiniGame.sGameEnterTimes = 0;
 			WJUtils.Calls.Clear();
@@ -52,6 +51,14 @@ namespace Game.Tests {
 			// Types never picked wear the role's defaults.
 			Assert.True(Part("hair_01").activeSelf);
 			Assert.StartsWith("shirt_01", Body(1).name);
+		}
+
+		[Fact]
+		public void ALockedItemOpensTheMiniStoreWhoseCloseClosesIt() {
+			Run("load P004", "wait 2", "tap Hair_M04", "wait 1");
+			Assert.NotNull(GameObject.Find("UI Root/Screen_Center/MiniStore(Clone)/M_Dress"));
+			Run("tap MiniStore(Clone)/Close", "wait 1");
+			Assert.Null(GameObject.Find("MiniStore(Clone)"));
 		}
 
 		[Fact]
