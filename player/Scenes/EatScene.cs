@@ -1,6 +1,6 @@
 // The eat and tea scene: the princess and the prince at the table (RoleBase roles with CustomAnimator, their Animator
 // controllers with the eat, drink and gesture states and RoleAnimationEvent on the model), the foods, the juice, the
-// teapot and the two cups of tea, the shared food box, the generation floor, the finger hint and the PBase object with EatScene.
+// teapot and the two cups of tea, the shared food box, the table top, the generation floor, the finger hint and the PBase object with EatScene.
 using UnityEngine;
 
 namespace Player {
@@ -22,6 +22,9 @@ namespace Player {
 
 			GameObject art = Build.Node("Art");
 			GameObject table = Build.Node("Table", art, 0, -2, 0);
+			// The table top, its face under the cups and the plates: the food and the cups rest in it, and food let go
+			// over it falls onto it; its front stays behind the food's, so a press on the food finds the food.
+			Build.Add<BoxCollider>(Build.Node("Top", table, 0, -0.15f, 0.5f), c => c.size = new Vector3(5, 1.2f, 1));
 			// One food box for both roles.
 			DampBox box = Build.Add<DampBox>(Build.Node("box", table, 0, 0.9f, 1));
 
