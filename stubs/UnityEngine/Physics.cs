@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.Collider, BoxCollider, MeshCollider, Rigidbody, Collision, RaycastHit, Physics): raycasts against colliders and enter messages on first overlap; no simulation.
+// Stand-in for the Unity engine (UnityEngine.Collider, BoxCollider, MeshCollider, Rigidbody, Collision, RaycastHit, Physics): raycasts against colliders, enter messages on first overlap, and the plainest gravity: a body that is not kinematic, uses gravity and is not held by a drag falls (Physics.gravity, slowed by its drag) until its collider meets another, where it stops; no bounce, rotation or forces.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -31,12 +31,15 @@ namespace UnityEngine {
 		public GameObject gameObject { get { return m_Collider.gameObject; } }
 	}
 
-	// State only: nothing moves it.
+	// Only gravity moves it (Physics.StepGravity).
 	public class Rigidbody : Component {
 		public bool useGravity { get; set; } = true;
 		public bool isKinematic { get; set; }
 		public float drag { get; set; }
 		public float angularDrag { get; set; } = 0.05f;
+		// Held by a drag (LBDragRigidBody while the finger is down); the speed of its fall.
+		[System.NonSerialized] internal bool m_Held;
+		[System.NonSerialized] internal Vector3 m_Velocity;
 	}
 
 	public class Collider : Component {
@@ -152,6 +155,7 @@ namespace UnityEngine {
 
 	public static class Physics {
 		public const int DefaultRaycastLayers = ~(1 << 2);
+		public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 
 		// Enabled colliders on active objects whose layer is in layerMask; triggers are hit too.
 		static List<RaycastHit> Cast(Ray ray, float maxDistance, int layerMask) {
@@ -191,7 +195,37 @@ namespace UnityEngine {
 #pragma warning disable CA2255
 		[ModuleInitializer]
 #pragma warning restore CA2255
-		internal static void RegisterContactHook() { EngineLoop.FrameHooks.Add(StepContacts); }
+		internal static void RegisterContactHook() {
+			EngineLoop.FrameHooks.Add(StepGravity);
+			EngineLoop.FrameHooks.Add(StepContacts);
+		}
+
+		// Each frame, before the contacts: a body whose colliders' world bounds overlap another collider's stays where it
+		// is; any other gains gravity, loses some speed to its drag and moves.
+		static void StepGravity() {
+			Collider[] cols = Object.FindObjectsOfType<Collider>();
+			foreach (Rigidbody rb in Object.FindObjectsOfType<Rigidbody>()) {
+				if (rb.isKinematic || !rb.useGravity || rb.m_Held || Meets(rb, cols)) { rb.m_Velocity = Vector3.zero; continue; }
+				rb.m_Velocity = (rb.m_Velocity + gravity * Time.deltaTime) / (1f + rb.drag * Time.deltaTime);
+				rb.transform.position += rb.m_Velocity * Time.deltaTime;
+			}
+		}
+
+		static bool Meets(Rigidbody rb, Collider[] cols) {
+			foreach (Collider c in cols) {
+				Vector3 min, max;
+				if (!c.enabled || c.attachedRigidbody != rb || !c.WorldBounds(out min, out max)) continue;
+				foreach (Collider o in cols) {
+					Vector3 omin, omax;
+					if (o.enabled && o.attachedRigidbody != rb && o.WorldBounds(out omin, out omax) && Overlap(min, max, omin, omax)) return true;
+				}
+			}
+			return false;
+		}
+
+		static bool Overlap(Vector3 amin, Vector3 amax, Vector3 bmin, Vector3 bmax) {
+			return !(amin.x > bmax.x || bmin.x > amax.x || amin.y > bmax.y || bmin.y > amax.y || amin.z > bmax.z || bmin.z > amax.z);
+		}
 
 		static void StepContacts() {
 			var cols = new List<Collider>();
@@ -211,8 +245,7 @@ namespace UnityEngine {
 				if (!ok[i]) continue;
 				for (int j = i + 1; j < n; j++) {
 					if (!ok[j] || (rbs[i] == null && rbs[j] == null) || ReferenceEquals(rbs[i], rbs[j])) continue;
-					if (mins[i].x > maxs[j].x || mins[j].x > maxs[i].x || mins[i].y > maxs[j].y || mins[j].y > maxs[i].y
-						|| mins[i].z > maxs[j].z || mins[j].z > maxs[i].z) continue;
+					if (!Overlap(mins[i], maxs[i], mins[j], maxs[j])) continue;
 					bool trigger = cols[i].isTrigger || cols[j].isTrigger;
 					bool dynamic = (rbs[i] != null && !rbs[i].isKinematic) || (rbs[j] != null && !rbs[j].isKinematic);
 					if (!trigger && !dynamic) continue;

@@ -1,4 +1,4 @@
-// Stand-in for the studio framework's LBDragRigidBody: drags its object with the mouse (pressed on its collider through Camera.main), keeping its screen depth.
+// Stand-in for the studio framework's LBDragRigidBody: drags its object with the mouse (pressed on its collider through Camera.main), keeping its screen depth; its Rigidbody is held (does not fall) while the finger is down.
 using UnityEngine;
 
 public class LBDragRigidBody : MonoBehaviour {
@@ -21,6 +21,7 @@ public class LBDragRigidBody : MonoBehaviour {
 			RaycastHit hit;
 			if (!Input.GetMouseButtonDown(0) || !Physics.Raycast(cam.ScreenPointToRay(mouse), out hit) || !IsSelfOrChild(hit.transform)) return;
 			mDragging = true;
+			rigidbody.m_Held = true;
 			mDepth = cam.WorldToScreenPoint(transform.position).z;
 			mOffset = transform.position - cam.ScreenToWorldPoint(new Vector3(mouse.x, mouse.y, mDepth));
 			if (OnTouchBegin != null) OnTouchBegin(this);
@@ -31,6 +32,7 @@ public class LBDragRigidBody : MonoBehaviour {
 			if (OnMoving != null) OnMoving(this);
 		} else {
 			mDragging = false;
+			rigidbody.m_Held = false;
 			if (OnTouchEnd != null) OnTouchEnd(this);
 		}
 	}
@@ -43,5 +45,6 @@ public class LBDragRigidBody : MonoBehaviour {
 	// Drops the drag in progress without raising OnTouchEnd.
 	public void RemoveFoucs() {
 		mDragging = false;
+		rigidbody.m_Held = false;
 	}
 }

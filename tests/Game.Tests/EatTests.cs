@@ -4,8 +4,8 @@ using Xunit;
 
 namespace Game.Tests {
 
-	// The eat and tea scene: feeding the roles (eat animation, its events, the idle return), food dropped on the
-	// floor, the teapot's pour, and a tap's gesture.
+	// The eat and tea scene: feeding the roles (eat animation, its events, the idle return), food let go beside the
+	// table falling to the floor, the teapot's pour, and a tap's gesture.
 	public class EatTests : GameTest {
 
 		public override void Dispose() {
@@ -82,14 +82,18 @@ namespace Game.Tests {
 		}
 
 		[Fact]
-		public void FoodDroppedOnTheFloorIsMadeAgainAtItsPlace() {
+		public void FoodLetGoBesideTheTableFallsToTheFloorAndIsMadeAgainAtItsPlace() {
 			Run("load EatScene", "wait 1");
-			GameObject juice = GameObject.Find("Art/Table/Food3/juice");
-			Vector3 place = juice.transform.position;
+			GameObject cookie = GameObject.Find("Art/Table/Food2/cookie");
+			Vector3 place = cookie.transform.position;
 
-			Run("drag Art/Table/Food3/juice Art/Floor", "wait 0.5");
-			Assert.False(juice.activeSelf);
-			Transform again = GameObject.Find("Art/Table/Food3/juice(Clone)").transform;
+			Run("drag Art/Table/Food2/cookie 100,250");
+			Assert.True(cookie.activeSelf);
+			Run("wait 2");
+			Assert.False(cookie.activeSelf);
+			Assert.True(cookie.transform.position.y < -4f);
+			// The one made again stays in its slot on the table.
+			Transform again = GameObject.Find("Art/Table/Food2/cookie(Clone)").transform;
 			Assert.Equal(place, again.position);
 			Assert.Equal(Vector3.one, again.localScale);
 		}
