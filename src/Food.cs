@@ -48,9 +48,10 @@ public class Food : MonoBehaviour {
             obj = b.plate.gameObject;
         if(obj) {
             obj = WJUtils.AddChild(obj,gameObject,false); 
-            // Drag, physics and the food script are removed so the attached copy follows the role rigidly.
+            // Drag and physics are removed so the attached copy follows the role rigidly.
             Destroy(obj.GetComponent<LBDragRigidBody>());
             Destroy(obj.GetComponent<Rigidbody>()); 
+            // Its Start would find no drag (removed above) and throw: the copy keeps no Food either.
             Destroy(obj.GetComponent<Food>());
             b.Eat(this);
             // The copy on the plate or in the hand is what the role's animation events show and eat.
