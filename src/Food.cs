@@ -51,8 +51,6 @@ public class Food : MonoBehaviour {
             // Drag and physics are removed so the attached copy follows the role rigidly.
             Destroy(obj.GetComponent<LBDragRigidBody>());
             Destroy(obj.GetComponent<Rigidbody>()); 
-            // Its Start would find no drag (removed above) and throw: the copy keeps no Food either.
-            Destroy(obj.GetComponent<Food>());
             b.Eat(this);
             // The copy on the plate or in the hand is what the role's animation events show and eat.
             b.ObjInHand = obj;
