@@ -97,14 +97,24 @@ namespace Player {
 			Anchor(uiRoot, "Screen_BottomRight", UIAnchor.Side.BottomRight);
 		}
 
-		// A mini-game's heart bar under the top anchor and its Next button (shown when the bar is full).
-		public static void HeartBarAndNext(GameObject top, GameObject topRight, float nextX, float nextY) {
+		// A mini-game's UI Root: the anchors at the screen's sides and centre (the base classes, the game menu, the ads
+		// offsets and the mini store look them up), the heart bar under the top one and the Next button at the top right
+		// (shown when the bar is full).
+		public static GameObject MiniGameUI(float nextX, float nextY) {
+			GameObject uiRoot = UIRoot();
+			GameObject top = Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top, 0, 384);
+			Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
+			Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
+			GameObject topRight = Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
+			Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
+
 			GameObject bar = Node("HeartProgressBar", top, 0, -60);
 			Add<UIProgressBar>(bar, b => { b.width = 400; b.height = 40; b.depth = 10; });
 			Add<ParticleSystem>(Node("EffectParticle", bar));
 			Add<ParticleSystem>(Node("ThumbParticle", bar));
 			Add<HeartProgressBar>(bar);
 			Button(topRight, "NextSceneBtn", null, null, nextX, nextY).gameObject.SetActive(false);
+			return uiRoot;
 		}
 
 		// A sprite widget with a box collider of its size (what NGUI's touches hit).

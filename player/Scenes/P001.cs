@@ -11,12 +11,7 @@ namespace Player {
 
 		[Scene]
 		public static void P001() {
-			GameObject uiRoot = Build.UIRoot();
-			GameObject top = Build.Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top, 0, 384);
-			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
-			GameObject topRight = Build.Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
-			Build.Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
+			GameObject uiRoot = Build.MiniGameUI(-360, -150);
 
 			// The art: the camera in front of the princess's face with its zoom clips, the background, the princess.
 			GameObject art = Build.Node("Art");
@@ -32,8 +27,7 @@ namespace Player {
 			Build.Add<NGUIEventDelegate>(bg);
 			Princess(art);
 
-			// UI: the heart bar, the Next button (shown when the bar is full), the picker on the right.
-			Build.HeartBarAndNext(top, topRight, -360, -150);
+			// UI: the picker on the right.
 			Picker(uiRoot, "MakeUpScrollContainer", P001Types, 400, 0, new Vector2(-60, 0));
 
 			// The scene object.

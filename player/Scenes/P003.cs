@@ -13,12 +13,7 @@ namespace Player {
 
 		[Scene]
 		public static void P003() {
-			GameObject uiRoot = Build.UIRoot();
-			GameObject top = Build.Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top, 0, 384);
-			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
-			GameObject topRight = Build.Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
-			Build.Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
+			GameObject uiRoot = Build.MiniGameUI(-360, -150);
 
 			// The art: the camera (its UICamera sends the touches on the hand), the hand 10 in front of it.
 			GameObject art = Build.Node("Art");
@@ -26,8 +21,7 @@ namespace Player {
 			Build.Add<UICamera>(cam.gameObject);
 			Hand(art);
 
-			// UI: the heart bar, the Next button (shown when the bar is full), the picker on the right, the show.
-			Build.HeartBarAndNext(top, topRight, -360, -150);
+			// UI: the picker on the right, the show.
 			Picker(uiRoot, "FingernailContainer", P003Types, 400, 0, new Vector2(-20, 0));
 
 			GameObject show = Build.Node("ShowUI", uiRoot);

@@ -11,12 +11,7 @@ namespace Player {
 
 		[Scene]
 		public static void P004() {
-			GameObject uiRoot = Build.UIRoot();
-			GameObject top = Build.Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top, 0, 384);
-			Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
-			GameObject topRight = Build.Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
-			Build.Anchor(uiRoot, "Screen_Center", UIAnchor.Side.Center);
+			GameObject uiRoot = Build.MiniGameUI(-80, -80);
 
 			// The 3D art: the camera (its UICamera sends the touches on the prince and the background), its framing
 			// points, the background behind the prince and the prince at the origin.
@@ -31,8 +26,7 @@ namespace Player {
 			GameObject prince = WJUtils.InstantiatePrefab(RoleTemplate.Tem("1002").PrefabPathName, art, true);
 			prince.name = "prince";
 
-			// UI: the heart bar, the Next button (shown when the bar is full), the picker on the right.
-			Build.HeartBarAndNext(top, topRight, -80, -80);
+			// UI: the picker on the right.
 			Picker(uiRoot, "PrinceScrollContainer", P004Types, 300, 0, new Vector2(-60, 0));
 
 			// The scene object.

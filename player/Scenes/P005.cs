@@ -11,11 +11,7 @@ namespace Player {
 
 		[Scene]
 		public static void P005() {
-			GameObject uiRoot = Build.UIRoot();
-			GameObject top = Build.Anchor(uiRoot, "Screen_Top", UIAnchor.Side.Top, 0, 384);
-			GameObject bottom = Build.Anchor(uiRoot, "Screen_Bottom", UIAnchor.Side.Bottom, 0, -384);
-			Build.Anchor(uiRoot, "Screen_TopLeft", UIAnchor.Side.TopLeft, -512, 384);
-			GameObject topRight = Build.Anchor(uiRoot, "Screen_TopRight", UIAnchor.Side.TopRight, 512, 384);
+			GameObject uiRoot = Build.MiniGameUI(-80, -80);
 
 			// The 3D art: camera, the prince (a 1.2 x 2.4 body standing at the origin), bubbles and drops on his front.
 			GameObject art = Build.Node("Art");
@@ -52,11 +48,8 @@ namespace Player {
 				Build.Add<BoxCollider>(go, c => { c.size = Vector3.one * 0.25f; c.enabled = false; });
 			}
 
-			// UI: the heart bar, the Next button (shown when the bar is full).
-			Build.HeartBarAndNext(top, topRight, -80, -80);
-
 			// The tool tray at the bottom: BgRoot (its art and the hint finger) and ControlRoot (the tools).
-			GameObject tray = Build.Node("TrayContainer", bottom, 0, 90);
+			GameObject tray = Build.Node("TrayContainer", uiRoot.transform.Find("Screen_Bottom").gameObject, 0, 90);
 			GameObject bgRoot = Build.Node("BgRoot", tray);
 			Build.Add<UISprite>(Build.Node("TrayBg", bgRoot), s => { s.spriteName = "tray_bg"; s.width = 800; s.height = 160; s.depth = 2; });
 			Build.Add<UISprite>(Build.Node("finger", bgRoot, 0, 40), s => { s.spriteName = "finger"; s.width = 80; s.height = 80; s.depth = 20; });

@@ -9,12 +9,6 @@ namespace Game.Tests {
 	// the saved routine), and the auto mode's replay of a saved routine with pause and resume (the entry's heart cost: MainTests).
 	public class DanceTests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.CurrentVideoIndex = -1;
-			PMiniGame.sGameEnterTimes = 0;
-			base.Dispose();
-		}
-
 		static int Dance(string holder) { return GameObject.Find("Art/" + holder + "/1001").GetComponent<Animator>().GetInteger("Dance"); }
 		static ParticleSystem Effect(string name) { return GameObject.Find("Art/Effects/" + name).GetComponent<ParticleSystem>(); }
 		// The moves danced so far (each positive "Dance" value once as it starts).

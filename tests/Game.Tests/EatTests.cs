@@ -8,14 +8,6 @@ namespace Game.Tests {
 	// table falling to the floor, the teapot's pour, and a tap's gesture.
 	public class EatTests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			GameProgressData.SceneIndex = 10;
-			PMiniGame.sGameEnterTimes = 0;
-			WJUtils.Calls.Clear();
-			base.Dispose();
-		}
-
 		static T Role<T>(string path) where T : RoleBase { return GameObject.Find(path).GetComponent<T>(); }
 		static int EatValue(RoleBase role) { return role.ani.animator.GetInteger("eat"); }
 

@@ -28,10 +28,16 @@ namespace Game.Tests {
 			return o.ToString();
 		}
 
-		// A test may end mid-load (a scene's GotoScene): the next one starts with no load running.
+		// The game's statics go back to their start values: a test may end mid-load (a scene's GotoScene) or in a scene
+		// that counts levels, entries or the dance to replay, and the next one starts afresh.
 		public virtual void Dispose() {
 			EngineLoop.Reset();
 			LoadingScene.IsLoading = false;
+			GameProgressData.CurrentVideoIndex = -1;
+			GameProgressData.GameLevel = 0;
+			GameProgressData.SceneIndex = 10;
+			PMiniGame.sGameEnterTimes = 0;
+			WJUtils.Calls.Clear();
 			try { Directory.Delete(DataDir, true); } catch (IOException) { }
 		}
 	}

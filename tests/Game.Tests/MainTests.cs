@@ -8,15 +8,6 @@ namespace Game.Tests {
 	// scene, a saved dance's slot that replays it, Escape and the menu's camera, and the cloud in its sky.
 	public class MainTests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.CurrentVideoIndex = -1;
-			GameProgressData.GameLevel = 0;
-			GameProgressData.SceneIndex = 10;
-			PMiniGame.sGameEnterTimes = 0;
-			WJUtils.Calls.Clear();
-			base.Dispose();
-		}
-
 		static int CollectHeart() { return Singleton<GameProgressData>.Instance.GetCollectHeart(); }
 
 		// From Main: the prince's bath to its full bar (one reward heart), then Escape home.

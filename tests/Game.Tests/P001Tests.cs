@@ -9,13 +9,6 @@ namespace Game.Tests {
 	// the tip, the camera zoom and the eyes), the heart bar, the painted canvases saved on leaving, and Next.
 	public class P001Tests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			GameProgressData.SceneIndex = 10;
-			PMiniGame.sGameEnterTimes = 0;
-			base.Dispose();
-		}
-
 		static float Bar() { return GameObject.Find("HeartProgressBar").GetComponent<UIProgressBar>().value; }
 		static XMCanvas Canvas(string name) { return GameObject.Find("Art/princess/Bip001 Head/" + name).GetComponent<XMCanvas>(); }
 		static Material Tip(int slot) { return GameObject.Find("Tips(Clone)").renderer.materials[slot]; }

@@ -10,13 +10,6 @@ namespace Game.Tests {
 	// item opens the mini store, distinct picks fill the heart bar, and the outfit comes back on a new visit.
 	public class P002Tests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			GameProgressData.SceneIndex = 10;
-			PMiniGame.sGameEnterTimes = 0;
-			base.Dispose();
-		}
-
 		static float Bar() { return GameObject.Find("HeartProgressBar").GetComponent<UIProgressBar>().value; }
 
 		static bool Worn(string resName) { return GameObject.Find("princess").transform.Find(resName).gameObject.activeSelf; }

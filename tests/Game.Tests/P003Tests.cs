@@ -11,13 +11,6 @@ namespace Game.Tests {
 		const string Lock = "UI Root/SceneLockPanel(Clone)";
 		const string MiniStore = "UI Root/Screen_Center/MiniStore(Clone)";
 
-		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			GameProgressData.SceneIndex = 10;
-			PMiniGame.sGameEnterTimes = 0;
-			base.Dispose();
-		}
-
 		static GameObject Find(string path) { return GamePlayer.FindAny(path); }
 		static GameObject Nail(int finger, int shape) { return Find("Art/Hand/P003_Hand/A_" + finger + "/shape_0" + shape); }
 		static Texture Canvas(int finger, int shape) { return Nail(finger, shape).renderer.materials[1].GetTexture("_MainTex"); }

@@ -8,13 +8,6 @@ namespace Game.Tests {
 	// load, turning the prince, the heart bar and Next.
 	public class P004Tests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			PMiniGame.sGameEnterTimes = 0;
-			WJUtils.Calls.Clear();
-			base.Dispose();
-		}
-
 		static GameObject Prince() { return GameObject.Find("Art/prince"); }
 		// The body's material slots: 0 skin, 1 shirt, 2 chest.
 		static Material Body(int slot) { return GameObject.Find("Art/prince/prince").GetComponent<Renderer>().sharedMaterials[slot]; }

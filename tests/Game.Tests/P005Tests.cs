@@ -7,13 +7,6 @@ namespace Game.Tests {
 	// perfume; each counts toward the heart bar, and a full bar shows Next.
 	public class P005Tests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			GameProgressData.SceneIndex = 10;
-			PMiniGame.sGameEnterTimes = 0;
-			base.Dispose();
-		}
-
 		static float Bar() { return GameObject.Find("HeartProgressBar").GetComponent<UIProgressBar>().value; }
 
 		static GameObject Item(string name) { return GameObject.Find("Art/" + (name.StartsWith("Bubble") ? "Bubbles/" : "WaterDrops/") + name); }

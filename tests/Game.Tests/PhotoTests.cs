@@ -9,14 +9,6 @@ namespace Game.Tests {
 	// panning the camera, and the photo.
 	public class PhotoTests : GameTest {
 
-		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			GameProgressData.SceneIndex = 10;
-			PMiniGame.sGameEnterTimes = 0;
-			WJUtils.Calls.Clear();
-			base.Dispose();
-		}
-
 		const string Princess = "Art/Princess/princess";
 		const string Prince = "Art/Prince/prince";
 

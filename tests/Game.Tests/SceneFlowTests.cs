@@ -10,8 +10,6 @@ namespace Game.Tests {
 	public class SceneFlowTests : GameTest {
 
 		public override void Dispose() {
-			GameProgressData.GameLevel = 0;
-			WJUtils.Calls.Clear();
 			SoundTemplate.Dic().Remove("Test:Music");
 			SoundTemplate.Dic().Remove("Test:Voice");
 			SoundTemplate.Dic().Remove("Test:Tip");
