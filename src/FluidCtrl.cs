@@ -45,9 +45,9 @@ public class FluidCtrl : MonoBehaviour {
     }
 
     public void Pour(float time) {
-        // Kills tweens targeted at this object without completing them, so a repeated pour starts
-        // from the current level.
+        // Kills the earlier pour tween (its id is this object) without completing it, so a repeated
+        // pour starts from the current level.
         DG.Tweening.DOTween.Kill(gameObject,false);
-        DG.Tweening.Tween tw = DG.Tweening.DOTween.To(() => water.BaseHeight,(float value) => water.BaseHeight = value,height,time);
+        DG.Tweening.Tween tw = DG.Tweening.DOTween.To(() => water.BaseHeight,(float value) => water.BaseHeight = value,height,time).SetId(gameObject);
     }
 }

@@ -84,6 +84,8 @@ public class Food : MonoBehaviour {
                         if(currentEatTime < eatTime)
                             Gen(false);
                         Eat(role);
+                        // One use feeds one role, even where several roles are under the pointer.
+                        break;
                     } 
                 }
             }

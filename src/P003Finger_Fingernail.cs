@@ -127,8 +127,9 @@ public class FingernailManager
                 MeshCollider ms = shapeObj.GetComponent<MeshCollider>();
                 SkinnedMeshRenderer render = shapeObj.GetComponent<SkinnedMeshRenderer>();
                 // A skinned mesh collider does not follow deformation. Baking a fresh mesh for
-                // each shape snapshots its current pose for hit tests. Each call allocates 25 new
-                // meshes.
+                // each shape snapshots its current pose for hit tests. The mesh baked by the last
+                // refresh is released; the model's own mesh is not.
+                if (ms.sharedMesh != render.sharedMesh) Object.Destroy(ms.sharedMesh);
                 Mesh m = new Mesh();
                 render.BakeMesh(m);
                 ms.sharedMesh = m;

@@ -542,7 +542,7 @@ public class P003Scene : PMiniGame
                 {
                     // About a 1-in-5 chance of a voice line, skipped while the entry voice is
                     // playing.
-                    if (WJUtils.RandomInt(5) == 0 && !Common.IsPlaySoundEffect("Enter:P001"))
+                    if (WJUtils.RandomInt(5) == 0 && !Common.IsPlaySoundEffect("Enter:P003"))
                     {
                         Common.PlaySoundEffect("P003:001");
                     }

@@ -130,6 +130,8 @@ public class XMCanvas : MonoBehaviour
 
 		Graphics.DrawTexture(new Rect(0,0,rtt.width,rtt.height),mNoneTexture,clearMaterial);
 
+		Destroy(clearMaterial);
+
 		GL.PopMatrix();
 
 		RenderTexture.active = previous;
@@ -228,10 +230,10 @@ public class XMCanvas : MonoBehaviour
 				                color,
 				                scale);
 				//计算填充了多少区域
-				int xIndex = (int)(pos.x / mTileLocationSize.x);
-				// A UV of exactly 1.0 would give an index equal to the tile count, which is one
-				// past the grid.
-				int yIndex = (int)(pos.y / mTileLocationSize.y);
+				// A UV of exactly 1.0 would give an index equal to the tile count, so it is kept in
+				// the last tile.
+				int xIndex = Mathf.Min((int)(pos.x / mTileLocationSize.x), mFillNumU - 1);
+				int yIndex = Mathf.Min((int)(pos.y / mTileLocationSize.y), mFillNumV - 1);
 				int offsetIdx = yIndex * mFillNumU + xIndex;
 				// Each tile is counted once, so repainting an area does not raise the coverage
 				// rate.
