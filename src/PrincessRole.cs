@@ -348,10 +348,11 @@ public class PrincessRole : MonoBehaviour {
 			else
 			{
 				// Non-painted entries are loaded without particles and without changing
-				// mCurrentDresses or GameProgressData, so QueryDress keeps returning the earlier
-				// keys after a load.
+				// GameProgressData; mCurrentDresses takes the loaded key, so QueryDress, the crown
+				// point and a later save follow the loaded outfit.
 				RemoveDress(dvType);
 				LoadNewDress(dvType, dv.Value.ToString(), false);
+				mCurrentDresses[dvType] = dv.Value.ToString();
 			}
 		}
 	}

@@ -129,5 +129,22 @@ namespace Game.Tests {
 			role.DeleteRolePList(dir);
 			Assert.False(Directory.Exists(dir));
 		}
+
+		[Fact]
+		public void ALoadedOutfitIsWhatTheCrownFollowsAndWhatASecondSaveWrites() {
+			Run("load P002", "wait 2", "tap HairTab", "wait 1.2", "tap Hair_02", "wait 0.5", "tap CrownTab", "wait 1.2", "tap Crown_01", "wait 0.5");
+			P002Role role = GameObject.Find("princess").GetComponent<P002Role>();
+			string dir = Path.Combine(DataDir, "Role0"), again = Path.Combine(DataDir, "Role1");
+			role.SaveRolePList(dir);
+			Run("tap HairTab", "wait 1.2", "tap Hair_03", "wait 0.5");
+
+			role.LoadRolePList(dir);
+			Run("wait 0.1");
+			Transform crown = GameObject.Find("princess").transform.Find("Bip001 Head/location_crown");
+			Assert.Equal(1, crown.Find("_02").childCount);	// on the loaded hair
+			Assert.Equal(0, crown.Find("_03").childCount);
+			role.SaveRolePList(again);
+			Assert.Equal("Hair_02", ((Dictionary<string, object>)Plist.readPlist(again + "/role.plist"))["Hair"]);
+		}
 	}
 }
