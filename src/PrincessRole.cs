@@ -583,7 +583,7 @@ public class PrincessRole : MonoBehaviour {
 			if(resName != string.Empty)
 			{
 				Renderer rendererMat = mLocationMaterialsObject[dressType].renderer;
-				Material mats = rendererMat.material;
+				Material mats = rendererMat.sharedMaterial;
 				mats = Resources.Load<Material>(resName);
 				rendererMat.material = mats;
 				
