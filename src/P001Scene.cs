@@ -458,7 +458,9 @@ public class P001Scene : PMiniGame
             MeshCollider collider = objItem.GetComponent<MeshCollider>();
             SkinnedMeshRenderer render = objItem.GetComponent<SkinnedMeshRenderer>();
             // A MeshCollider doesn't follow a skinned mesh's deformation, so the current pose is
-            // baked into a new mesh and assigned to the collider.
+            // baked into a new mesh and assigned to the collider. The mesh baked by the last
+            // refresh is released; the model's own mesh is not.
+            if (collider.sharedMesh != render.sharedMesh) {Destroy(collider.sharedMesh);}
             Mesh mesh = new Mesh();
             render.BakeMesh(mesh);
             collider.sharedMesh = mesh;
