@@ -348,10 +348,11 @@ public class PrincessRole : MonoBehaviour {
 			else
 			{
 				// Non-painted entries are loaded without particles and without changing
-				// mCurrentDresses or GameProgressData, so QueryDress keeps returning the earlier
-				// keys after a load.
+				// GameProgressData; mCurrentDresses takes the loaded key, so QueryDress, the crown
+				// point and a later save follow the loaded outfit.
 				RemoveDress(dvType);
 				LoadNewDress(dvType, dv.Value.ToString(), false);
+				mCurrentDresses[dvType] = dv.Value.ToString();
 			}
 		}
 	}
@@ -582,7 +583,7 @@ public class PrincessRole : MonoBehaviour {
 			if(resName != string.Empty)
 			{
 				Renderer rendererMat = mLocationMaterialsObject[dressType].renderer;
-				Material mats = rendererMat.material;
+				Material mats = rendererMat.sharedMaterial;
 				mats = Resources.Load<Material>(resName);
 				rendererMat.material = mats;
 				
