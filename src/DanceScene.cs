@@ -98,8 +98,8 @@ public class DanceScene : PMiniGame
         LBSnapshot.Current.ShowSnapshot(captureTex);
         OnNotifySnapshotAfter();
         WJUtils.UmengEvent("useCamera");
-        // Time is frozen one second after the capture, and OnNotifySnapshotClose restores
-        // timeScale to 1.
+        // Time is frozen one second after the capture while the panel is shown; OnNotifySnapshotClose
+        // cancels a freeze still pending and restores timeScale to 1.
         Invoke("TimeDel",1.0f);
     }
     public void TimeDel()
@@ -109,6 +109,7 @@ public class DanceScene : PMiniGame
 
     protected virtual void OnNotifySnapshotClose()
     {
+        CancelInvoke("TimeDel");
         Time.timeScale = 1;
         WJUtils.ReleaseLastScreenshot();
         if(GetPageNum()!=PageNumber.P003 && GetPageNum()!=PageNumber.P005)

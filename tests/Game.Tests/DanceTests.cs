@@ -80,6 +80,13 @@ namespace Game.Tests {
 			Assert.InRange(saved.typeList[0].time, heartFrom, heartTo);
 		}
 
+		// Time is frozen while the snapshot panel is shown; a close before that second passes leaves it running.
+		[Fact]
+		public void ClosingTheSnapshotWithinASecondLeavesTimeRunning() {
+			Enter("wait 1", "tap UI Root/Screen_TopLeft/GameMenu/Photo", "wait 0.5", "tap UI Root/Snapshot/ButtonClose", "wait 1");
+			Assert.Equal(1f, Time.timeScale);
+		}
+
 		[Fact]
 		public void APreviewLightsTheRimUntilTheMoveEndsAndEffectsWaitForTheRoutinesClock() {
 			Enter("wait 1", "tap Start", "wait 0.5");
