@@ -95,10 +95,11 @@ public class ParabolaMove : MonoBehaviour
 	public void Shoot(Vector3 position,float delayTime = 0.0f)
 	{
 		//生成飞行特效
+		// The last shot's trails are forgotten, so a reused pooled object keys its cleanup
+		// off this shot's first trail.
+		tempPly.Clear();
 		for (int i=0;i<particleFly.Count;i++)
 		{
-			// Trail effects are appended and never cleared here, so a reused pooled object
-			// collects more of them with each shot.
 			tempPly.Add(NGUITools.AddChild(gameObject,particleFly[i]));
 		}
 

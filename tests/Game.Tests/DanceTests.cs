@@ -80,6 +80,17 @@ namespace Game.Tests {
 			Assert.InRange(saved.typeList[0].time, heartFrom, heartTo);
 		}
 
+		// The pool hands the burst firework out again: after its second burst it is put back (inactive) for the next shot.
+		[Fact]
+		public void AFireworkShotAgainFromThePoolGoesBackToThePoolAfterItsBurst() {
+			Enter("wait 1", "tap Move1", "wait 2", "tap Start");
+			for (int frames = 0; frames < 900 && GameObject.Find("UI Root/Manual/Next") == null; frames++) EngineLoop.Step();
+			Run("tap Art/FireworkCamera/Firework", "wait 3", "tap Art/FireworkCamera/Firework", "wait 0.2");
+			GameObject entity = GameObject.Find("Art/FireworkPool/ParamoveEntity");
+			Run("wait 3");
+			Assert.False(entity.activeSelf);
+		}
+
 		// Time is frozen while the snapshot panel is shown; a close before that second passes leaves it running.
 		[Fact]
 		public void ClosingTheSnapshotWithinASecondLeavesTimeRunning() {
