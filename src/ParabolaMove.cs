@@ -151,10 +151,9 @@ public class ParabolaMove : MonoBehaviour
 		//特效
 		if(particleBoom)
 		{
-            // The field is overwritten with the spawned instance, so on the next reuse that
-            // instance, not the prefab, is cloned.
-            particleBoom = NGUITools.AddChild(gameObject.transform.parent.gameObject, particleBoom);
-			particleBoom.transform.position = targetPosition;
+            // The spawned instance is kept apart, so particleBoom stays the prefab for the next shot.
+            GameObject boom = NGUITools.AddChild(gameObject.transform.parent.gameObject, particleBoom);
+			boom.transform.position = targetPosition;
             if (playSound)
             {
                 Common.PlaySoundEffect("P006:006");
