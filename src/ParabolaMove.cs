@@ -37,8 +37,8 @@ public class ParabolaMove : MonoBehaviour
 	private List<GameObject> tempPly = new List<GameObject>();
 
 	/// <summary>
-	/// distanceToTarget is read in Start while the target is still zero. A pooled object that is
-	/// reused keeps the old value, so the ratio is capped at 1.
+	/// StartShoot measures distanceToTarget again for each shot: a pooled object that is reused
+	/// runs no Start.
 	/// </summary>
 	void Start()
 	{
@@ -132,6 +132,7 @@ public class ParabolaMove : MonoBehaviour
 
 		isRunning = true;
 		targetPosition = position;
+		distanceToTarget = Vector3.Distance(transform.position, targetPosition);
 		
 		if(randomInverse)
 		{
