@@ -91,9 +91,9 @@ public class Flash : MonoBehaviour {
 					break;
 
 				case FlashMode.Flash:
-                        // Fires every frame once the timer passes flashTime because nothing resets
-                        // currentTime here, stacking new fade sequences.
-                        Light(true, fadeTime, fadeDelay);
+                        // LightCase resets currentTime (held for showTime), so one fade starts each
+                        // time the timer passes flashTime.
+                        LightCase(false);
                         break;
 				}
 			}
