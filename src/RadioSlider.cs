@@ -25,7 +25,7 @@ public class RadioSlider : MonoBehaviour
 	{
         GameUtils.ASSERT(forground != null, "forground null", false);
         GameUtils.ASSERT(thumb != null, "thumb null", true);
-        thumb.gameObject.SetActive(false);
+        if (thumb) thumb.gameObject.SetActive(false);
         if(useThumb) forground.gameObject.SetActive(false); // 如果使用外边的thumb则不需要
         resetValue(true);
 	}
@@ -38,7 +38,7 @@ public class RadioSlider : MonoBehaviour
         forground.fillAmount = fullState ? 1 : 0; // full false zero
         // Skipped at Start, when no Action can be running yet.
         if (!start) Action.stopAllAction(this.gameObject);
-        if(useThumb) thumb.ResetPoition();
+        if(thumb && useThumb) thumb.ResetPoition();
     }
     public void doAnimation()
     {
@@ -49,7 +49,7 @@ public class RadioSlider : MonoBehaviour
             return;
         }
         forground.gameObject.SetActive(true);
-        if(useThumb) thumb.gameObject.SetActive(true); //渲染thumb
+        if(thumb && useThumb) thumb.gameObject.SetActive(true); //渲染thumb
         doAni = true;
         forground.invert = invert;
         forground.fillDirection = dir;
