@@ -53,6 +53,9 @@ public class ShaderEffect : MatirialReplaceTarget {
 
 				danceState = true;
 
+				// Stops a running fade-out first, as hide does with the fade-in.
+				Action.stopAllAction (gameObject);
+
 				Action.runAction (gameObject, delegate(float time) {
 					foreach (var rp in replacementList.List) {
 						foreach (Material r in rp.render.materials) {
