@@ -37,8 +37,8 @@ public class ParabolaMove : MonoBehaviour
 	private List<GameObject> tempPly = new List<GameObject>();
 
 	/// <summary>
-	/// distanceToTarget is read in Start while the target is still zero. A pooled object that is
-	/// reused keeps the old value, so the ratio is capped at 1.
+	/// StartShoot measures distanceToTarget again for each shot: a pooled object that is reused
+	/// runs no Start.
 	/// </summary>
 	void Start()
 	{
@@ -95,10 +95,11 @@ public class ParabolaMove : MonoBehaviour
 	public void Shoot(Vector3 position,float delayTime = 0.0f)
 	{
 		//生成飞行特效
+		// The last shot's trails are forgotten, so a reused pooled object keys its cleanup
+		// off this shot's first trail.
+		tempPly.Clear();
 		for (int i=0;i<particleFly.Count;i++)
 		{
-			// Trail effects are appended and never cleared here, so a reused pooled object
-			// collects more of them with each shot.
 			tempPly.Add(NGUITools.AddChild(gameObject,particleFly[i]));
 		}
 
@@ -131,6 +132,7 @@ public class ParabolaMove : MonoBehaviour
 
 		isRunning = true;
 		targetPosition = position;
+		distanceToTarget = Vector3.Distance(transform.position, targetPosition);
 		
 		if(randomInverse)
 		{
@@ -150,10 +152,9 @@ public class ParabolaMove : MonoBehaviour
 		//特效
 		if(particleBoom)
 		{
-            // The field is overwritten with the spawned instance, so on the next reuse that
-            // instance, not the prefab, is cloned.
-            particleBoom = NGUITools.AddChild(gameObject.transform.parent.gameObject, particleBoom);
-			particleBoom.transform.position = targetPosition;
+            // The spawned instance is kept apart, so particleBoom stays the prefab for the next shot.
+            GameObject boom = NGUITools.AddChild(gameObject.transform.parent.gameObject, particleBoom);
+			boom.transform.position = targetPosition;
             if (playSound)
             {
                 Common.PlaySoundEffect("P006:006");
