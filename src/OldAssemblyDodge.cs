@@ -575,9 +575,11 @@ public class AnimatorEntity : MonoBehaviour {
 				}
 				
 				if (doCompleteEvent) {
-					// The flag is cleared before the handlers run, so a handler that starts a new
-					// animation begins from a clean layer state.
+					// The flags are cleared before the handlers run, so a play reports its end once
+					// and a handler that starts a new animation (PlayAnimation sets the test again)
+					// begins from a clean layer state.
 					mLayerStateIsInTranslated[i] = false;
+					mOpenStateTest = false;
 					if (this.OnAnimationCompleted != null) {
 						OnAnimationCompleted();
 					}

@@ -79,6 +79,21 @@ namespace Game.Tests {
 			Assert.True(CameraClip("aniMouthPos").enabled);
 		}
 
+		// Each play reports its end once, though the state stays on: closing the eyes, then opening them, whose end
+		// goes back to the idle.
+		[Fact]
+		public void AnEyeAnimationReportsItsEndOncePerPlay() {
+			Run("load P001", "wait 2", "tap EyeshadowTab");
+			int ends = 0;
+			Eyes().OnAnimationCompleted += () => ends++;
+			Run("wait 2");
+			Assert.Equal(1, ends);
+
+			Run("tap LipstickTab", "wait 3");
+			Assert.Equal(3, ends);
+			Assert.True(Eyes().IsPlaying("makeupIdle"));
+		}
+
 		[Fact]
 		public void LeavingWritesOnlyThePaintedCanvasesAndTheNextVisitLoadsThem() {
 			Run("load P001", "wait 2", "tap LipstickTab", "wait 0.5", "drag Lipstick_01 lipstick", "wait 1");
