@@ -47,12 +47,13 @@ public class HeartProgressBar : MonoBehaviour {
     public void ChangeValueTo(float newValue) {
 		PlayEffect();
 
-		// This tweens from the bar's current value to newValue over 0.3 s. changeFinish is raised
-		// only when the tween completes.
+		// This tweens from the bar's current value to newValue over 0.3 s, in place of a change
+		// still running. changeFinish is raised only when the tween completes.
+		DOTween.Kill(this);
 		Tween tween = DOTween.To(() => mProgressBar.value , 
 				(float value) => { mProgressBar.value = value; }
 				, newValue, 0.3f);
-        tween.SetEase(Ease.OutExpo);
+        tween.SetEase(Ease.OutExpo).SetId(this);
 		tween.OnComplete(() => {
 			StopEffect();
 

@@ -715,7 +715,7 @@ public class FlyHeart : MonoBehaviour
 	void Awake () {
 		this.mHeartProgressBar = GameObject.Find("HeartProgressBar").GetComponent<HeartProgressBar>();
 		// Each heart subscribes to the shared bar, and reports the bar's value whenever the bar
-		// finishes a change.
+		// finishes a change, up to the first one that finishes after the heart is destroyed.
 		this.mHeartProgressBar.changeFinish += this.ChangeFinish;
 		this.mDestPos					= this.mHeartProgressBar.transform.position;
 		this.mHeart						= WJUtils.FindGameObjectByName(gameObject, "Heart");
@@ -746,6 +746,10 @@ public class FlyHeart : MonoBehaviour
 	protected void ChangeFinish() {
 		if(this.mOnHide != null) {
 			this.mOnHide(this.mHeartProgressBar.GetCurProgressBarValue());
+		}
+		// A heart already destroyed has had the report for its own increase, so it leaves the bar.
+		if(!this) {
+			this.mHeartProgressBar.changeFinish -= this.ChangeFinish;
 		}
 	}
 	

@@ -50,6 +50,20 @@ namespace Game.Tests {
 			Assert.Equal(1, PlayerPrefs.GetInt("RewardHeart", 0));
 		}
 
+		// A heart reports the bar once its value is in; a landed heart is not called again by later changes.
+		[Fact]
+		public void ALandedHeartIsNotCalledByLaterChanges() {
+			Run("load P005", "wait 2");
+			int reports = 0;
+			FlyHeart.CreateHeart(0.1f, value => reports++);
+			Run("wait 2");
+			Assert.Equal(1, reports);
+
+			Run("drag Razor Bubble01", "wait 2");
+			Assert.Equal(0.2f, Bar(), 3);
+			Assert.Equal(1, reports);
+		}
+
 		[Fact]
 		public void ABubblePopsOnlyForTheRazorHairWaterAndCleanser() {
 			Run("load P005", "wait 2");
