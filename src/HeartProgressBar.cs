@@ -85,7 +85,10 @@ public class HeartProgressBar : MonoBehaviour {
     /// 重置进度条值
     /// </summary>
     public void ResetProgressBar() {
-        // The value is set directly, with no tween, no particles and no changeFinish.
+        // The value is set directly, with no tween, no particles and no changeFinish; a change
+        // still running is stopped.
+        DOTween.Kill(this);
+        StopEffect();
         mProgressBar.value = 0;
         mWillProgressValue = 0;
     }
