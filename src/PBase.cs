@@ -292,6 +292,9 @@ public abstract class PBase : MonoBehaviour
     protected void AdsUpdate()
     {
         string[] anchors = new string[]{ "Screen_Bottom", "Screen_BottomRight", "Screen_BottomLeft" };
+        // A top banner moves the top anchors, mAdsReferenceAnchor among them.
+        if (mAdPos == Common.AdsPosition.Top)
+            anchors = new string[]{ "Screen_Top", "Screen_TopRight", "Screen_TopLeft" };
         Common.SetUIAnchorOffsetByAds(anchors);
     }
 
@@ -306,7 +309,7 @@ public abstract class PBase : MonoBehaviour
 
         if (mAdPos == Common.AdsPosition.Top)
         {
-            moveOffset = (y < -Common.GetAdsRealSize().y + 1f && Common.IsAdsReallyVisible()) || (y > -1 && !Common.IsAdsReallyVisible());
+            moveOffset = (y > -Common.GetAdsRealSize().y + 1f && Common.IsAdsReallyVisible()) || (y < -1 && !Common.IsAdsReallyVisible());
         }
         else
         {
