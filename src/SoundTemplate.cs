@@ -1072,8 +1072,8 @@ public class SoundTemplate
 			templateType.MutexSoundID ="";
 			templateType.MutexAndStopSoundID ="";
 			// A colon-separated list like the others. Each listed name is kept exactly as written,
-			// with no formatting applied.
-			templateType.Name ="princess_027:princess_028:princess_029:princess_030:prince19:prince_020:prince21";
+			// with no formatting applied, so each carries the underscore of the clip names.
+			templateType.Name ="princess_027:princess_028:princess_029:princess_030:prince_019:prince_020:prince_021";
 			templateType.Delay =0f;
 			templateType.IsLoop =false;
 			templateType.Volume =1f;
