@@ -154,6 +154,10 @@ public class TrayContainer : MonoBehaviour {
 	public void SetFingerTipEnable(bool isEnable) {
 		if(isEnable) {
 			this.mFingerTip.SetActive(false);
+			// A loop still running is stopped and its finger put back first, so a mid-move
+			// position never becomes the origin.
+			if (DOTween.Kill(this.mFingerTip) > 0)
+				this.mFingerTip.transform.position = this.mFingerOriginPos;
 			// The origin is re-read each time the hint is enabled, so the loop returns to wherever
 			// the finger currently rests.
 			this.mFingerOriginPos = this.mFingerTip.transform.position;
