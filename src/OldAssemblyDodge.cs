@@ -178,7 +178,7 @@ public class TrayContainer : MonoBehaviour {
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(true);
 			});
-			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f)).SetEase (Ease.InOutSine);
+			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f).SetEase (Ease.InOutSine));
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(false);
 				// The finger is hidden before it snaps back to the origin, so the jump is never
@@ -189,7 +189,7 @@ public class TrayContainer : MonoBehaviour {
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(true);
 			});
-			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f)).SetEase (Ease.InOutSine);
+			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f).SetEase (Ease.InOutSine));
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(false);
 				this.mFingerTip.transform.position = this.mFingerOriginPos;
@@ -198,7 +198,7 @@ public class TrayContainer : MonoBehaviour {
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(true);
 			});
-			q.Append (this.mFingerTip.transform.DOMove (destPos, 2.5f)).SetEase (Ease.InOutSine);
+			q.Append (this.mFingerTip.transform.DOMove (destPos, 2.5f).SetEase (Ease.InOutSine));
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(false);
 				this.mFingerTip.transform.position = this.mFingerOriginPos;
