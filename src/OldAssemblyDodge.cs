@@ -359,7 +359,9 @@ public class TitleCgScene : PBase {
 	
 	// 视频结束
 	protected void OnMovieFinish(MMT.MobileMovieTexture sender) {
-		this.OnSkipClick(null);
+		// After a Skip, the movie's end asks for no second scene change.
+		if (this.mSkip.enabled)
+			this.OnSkipClick(null);
 		
 		PlayerPrefs.SetInt("CG_Showed", 1);
 		PlayerPrefs.Save();
