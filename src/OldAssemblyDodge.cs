@@ -425,7 +425,7 @@ public class AniEventReceiver : MonoBehaviour {
 			if(go == null) {
 				Debug.LogError("AnimationEffects目录里面没[" + name + "]粒子效果，请找阿明!");
 			} else {
-				ParticleSystem[] pss = BehaviourTarget.GetComponentsInChildren<ParticleSystem>();
+				ParticleSystem[] pss = go.GetComponentsInChildren<ParticleSystem>();
 				for(int i = 0; i < pss.Length; ++i) {
 					pss[i].startColor = Color.white;
 					pss[i].Play(true);
