@@ -843,7 +843,7 @@ public class FingerTip : MonoBehaviour
                     mTipFinger.skeleton.a = 1;
                 }
             }
-            currentTime += Time.fixedDeltaTime;
+            currentTime += Time.deltaTime;
         }
 	}
 }
