@@ -404,10 +404,9 @@ public class SoundTemplate
 
 			templateType = new SoundTemplate();
 			templateType.key ="Home:007";
-			// Both mutex fields point at P002 keys rather than at this entry's own key: it waits out
-			// P002:002 and stops the other P002 voice, P002:001.
+			// Both mutex fields point at P002 keys rather than at this entry's own key.
 			templateType.MutexSoundID ="P002:002";
-			templateType.MutexAndStopSoundID ="P002:001";
+			templateType.MutexAndStopSoundID ="P002:003";
 			templateType.Name ="prince_011:prince_013";
 			templateType.Delay =0f;
 			templateType.IsLoop =false;
