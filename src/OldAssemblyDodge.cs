@@ -154,6 +154,10 @@ public class TrayContainer : MonoBehaviour {
 	public void SetFingerTipEnable(bool isEnable) {
 		if(isEnable) {
 			this.mFingerTip.SetActive(false);
+			// A loop still running is stopped and its finger put back first, so a mid-move
+			// position never becomes the origin.
+			if (DOTween.Kill(this.mFingerTip) > 0)
+				this.mFingerTip.transform.position = this.mFingerOriginPos;
 			// The origin is re-read each time the hint is enabled, so the loop returns to wherever
 			// the finger currently rests.
 			this.mFingerOriginPos = this.mFingerTip.transform.position;
@@ -174,7 +178,7 @@ public class TrayContainer : MonoBehaviour {
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(true);
 			});
-			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f)).SetEase (Ease.InOutSine);
+			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f).SetEase (Ease.InOutSine));
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(false);
 				// The finger is hidden before it snaps back to the origin, so the jump is never
@@ -185,7 +189,7 @@ public class TrayContainer : MonoBehaviour {
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(true);
 			});
-			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f)).SetEase (Ease.InOutSine);
+			q.Append(this.mFingerTip.transform.DOMove (destPos, 2.5f).SetEase (Ease.InOutSine));
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(false);
 				this.mFingerTip.transform.position = this.mFingerOriginPos;
@@ -194,7 +198,7 @@ public class TrayContainer : MonoBehaviour {
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(true);
 			});
-			q.Append (this.mFingerTip.transform.DOMove (destPos, 2.5f)).SetEase (Ease.InOutSine);
+			q.Append (this.mFingerTip.transform.DOMove (destPos, 2.5f).SetEase (Ease.InOutSine));
 			q.AppendCallback(()=>{
 				this.mFingerTip.SetActive(false);
 				this.mFingerTip.transform.position = this.mFingerOriginPos;
@@ -355,7 +359,9 @@ public class TitleCgScene : PBase {
 	
 	// 视频结束
 	protected void OnMovieFinish(MMT.MobileMovieTexture sender) {
-		this.OnSkipClick(null);
+		// After a Skip, the movie's end asks for no second scene change.
+		if (this.mSkip.enabled)
+			this.OnSkipClick(null);
 		
 		PlayerPrefs.SetInt("CG_Showed", 1);
 		PlayerPrefs.Save();
@@ -419,7 +425,7 @@ public class AniEventReceiver : MonoBehaviour {
 			if(go == null) {
 				Debug.LogError("AnimationEffects目录里面没[" + name + "]粒子效果，请找阿明!");
 			} else {
-				ParticleSystem[] pss = BehaviourTarget.GetComponentsInChildren<ParticleSystem>();
+				ParticleSystem[] pss = go.GetComponentsInChildren<ParticleSystem>();
 				for(int i = 0; i < pss.Length; ++i) {
 					pss[i].startColor = Color.white;
 					pss[i].Play(true);
@@ -575,9 +581,11 @@ public class AnimatorEntity : MonoBehaviour {
 				}
 				
 				if (doCompleteEvent) {
-					// The flag is cleared before the handlers run, so a handler that starts a new
-					// animation begins from a clean layer state.
+					// The flags are cleared before the handlers run, so a play reports its end once
+					// and a handler that starts a new animation (PlayAnimation sets the test again)
+					// begins from a clean layer state.
 					mLayerStateIsInTranslated[i] = false;
+					mOpenStateTest = false;
 					if (this.OnAnimationCompleted != null) {
 						OnAnimationCompleted();
 					}
@@ -713,7 +721,7 @@ public class FlyHeart : MonoBehaviour
 	void Awake () {
 		this.mHeartProgressBar = GameObject.Find("HeartProgressBar").GetComponent<HeartProgressBar>();
 		// Each heart subscribes to the shared bar, and reports the bar's value whenever the bar
-		// finishes a change.
+		// finishes a change, up to the first one that finishes after the heart is destroyed.
 		this.mHeartProgressBar.changeFinish += this.ChangeFinish;
 		this.mDestPos					= this.mHeartProgressBar.transform.position;
 		this.mHeart						= WJUtils.FindGameObjectByName(gameObject, "Heart");
@@ -744,6 +752,10 @@ public class FlyHeart : MonoBehaviour
 	protected void ChangeFinish() {
 		if(this.mOnHide != null) {
 			this.mOnHide(this.mHeartProgressBar.GetCurProgressBarValue());
+		}
+		// A heart already destroyed has had the report for its own increase, so it leaves the bar.
+		if(!this) {
+			this.mHeartProgressBar.changeFinish -= this.ChangeFinish;
 		}
 	}
 	
@@ -831,7 +843,7 @@ public class FingerTip : MonoBehaviour
                     mTipFinger.skeleton.a = 1;
                 }
             }
-            currentTime += Time.fixedDeltaTime;
+            currentTime += Time.deltaTime;
         }
 	}
 }
