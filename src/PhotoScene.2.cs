@@ -68,11 +68,12 @@ public partial class PhotoScene
 
         OnNotifySnapshotBefore();
         WJSound2D.PlayEffectOneShot("Audio/camera");
-        // The screen is captured before the watermark callback runs; the callback shows
-        // captureTex, not the tex2d it receives.
+        // The screen is captured before the watermark callback runs; the callback shows and keeps
+        // the watermarked tex2d it receives.
         captureTex = WJUtils.CaptureScreen(Camera.main);
         WJUtils.AppendWatermarkTemplate(mSnapshotWaterMark, delegate(Texture2D tex2d)
         {
+            captureTex = tex2d;
             LBSnapshot.Current.ShowSnapshot(captureTex);
             //拍照保存UI
             OnNotifySnapshotAfter();

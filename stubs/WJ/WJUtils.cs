@@ -122,8 +122,11 @@ public static class WJUtils {
 
 	public static Texture2D CaptureScreenWithWaterMark3D(string watermark, bool isTransparent) { return CaptureScreen(Camera.main); }
 
+	// The capture taken again with the template over it: a new texture, named after the template (nothing is rendered).
 	public static void AppendWatermarkTemplate(GameObject watermark, System.Action<Texture2D> callback) {
-		if (callback != null) callback(sLastScreenshot);
+		Texture2D tex = CaptureScreen(Camera.main);
+		tex.name = watermark.name;
+		if (callback != null) callback(tex);
 	}
 
 	public static void ReleaseLastScreenshot() { sLastScreenshot = null; }

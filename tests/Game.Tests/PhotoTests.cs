@@ -191,6 +191,8 @@ namespace Game.Tests {
 			Run("tap UI Root/Screen_TopLeft/GameMenu/Photo", "wait 0.3");
 			Assert.NotNull(LBSnapshot.Current.texture);
 			Assert.NotNull(GameObject.Find("UI Root").transform.Find("SnapshotWaterMark1"));
+			// The photo shown is the capture with the watermark template over it.
+			Assert.Equal("SnapshotWaterMark1", LBSnapshot.Current.texture.name);
 
 			Run("tap UI Root/Snapshot/ButtonSave", "wait 0.3", "tap NormalPopupBox(Clone)/Ok", "wait 0.3");
 			Assert.True(File.Exists(Path.Combine(DataDir, "SavedPhoto0.png")));
