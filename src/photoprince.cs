@@ -127,6 +127,7 @@ public class PhotoPrince : PrinceRole
         if (rePostIndex != -10)
         {
             TakePhoto(rePostIndex);
+            rePostIndex = -10;
         }
 
         else

@@ -121,6 +121,7 @@ public class PhotoPrincess : PrincessRole {
         {
 
             TakePhoto(rePostIndex);
+            rePostIndex = -10;
         }
 
         else

@@ -154,6 +154,28 @@ namespace Game.Tests {
 			Assert.Equal(208, Eat(Princess));
 		}
 
+		// The pose taken again at a release is not kept: once it is put down, a later drag ends standing.
+		[Fact]
+		public void AfterThePoseTakenAgainIsPutDownADragEndsStanding() {
+			Enter();
+			foreach (int row in new[] { 2, 4 }) {
+				string role = row == 2 ? Princess : Prince;
+				Row(row);
+				Item(row, 3);
+				Run("wait 2.5");
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 300 : 700, 150, 0));
+				Assert.Equal(208, Eat(role));
+				Run("wait 2.5");
+				Row(row);
+				Item(row, 3);
+				Run("wait 2");
+				Assert.Equal(100, Eat(role));
+
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 200 : 800, 150, 0));
+				Assert.Equal(100, Eat(role));
+			}
+		}
+
 		[Fact]
 		public void DraggingTheWallPansTheCameraWithinItsLimitsAndItSpringsBackNearTheEnds() {
 			Enter();
