@@ -160,9 +160,9 @@ public class PhotoPrincess : PrincessRole {
             }
         }
 
-        // Dragging during a group pose (11-14, positive or negated) clears any pending resume, so
+        // Dragging during a group pose (11-15, positive or negated) clears any pending resume, so
         // release goes back to 100 instead of a solo pose.
-        if (Mathf.Abs(ani.animator.GetInteger("eat")) >= 11 && Mathf.Abs(ani.animator.GetInteger("eat")) <= 14)
+        if (Mathf.Abs(ani.animator.GetInteger("eat")) >= 11 && Mathf.Abs(ani.animator.GetInteger("eat")) <= 15)
 
         {
             rePostIndex = -10;
