@@ -209,10 +209,12 @@ public class PhotoPrince : PrinceRole
     private IEnumerator CirculationPost(int index, float time)
     {
 
-        // After the one-shot clip's length, the looping hold value index+200 is set.
+        // After the one-shot clip's length, the looping hold value index+200 is set, unless a drag,
+        // another pose or its cancel has replaced the one-shot meanwhile.
         yield return new WaitForSeconds(time);
 
-        ani.PlayAnimation("eat", index + 200);
+        if (ani.animator.GetInteger("eat") == index + 205)
+            ani.PlayAnimation("eat", index + 200);
     }
 
     /// <summary>

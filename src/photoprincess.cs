@@ -211,10 +211,12 @@ public class PhotoPrincess : PrincessRole {
     private  IEnumerator  CirculationPost( int index, float time)
     {
 
-          // Waits one clip length, then switches to the looping hold index+200.
+          // Waits one clip length, then switches to the looping hold index+200 if the one-shot
+          // has not been replaced meanwhile (a drag, another pose or its cancel).
           yield return new WaitForSeconds(time);
 
-        ani.PlayAnimation("eat", index+200);
+        if (ani.animator.GetInteger("eat") == index+205)
+            ani.PlayAnimation("eat", index+200);
     }
     /// <summary>
     /// 取消照片播放的方法（动画）

@@ -163,7 +163,7 @@ namespace Game.Tests {
 				Row(row);
 				Item(row, 3);
 				Run("wait 2.5");
-				Drag(ScreenOf(role), new Vector3(row == 2 ? 300 : 700, 150, 0));
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 150 : 850, 150, 0));
 				Assert.Equal(208, Eat(role));
 				Run("wait 2.5");
 				Row(row);
@@ -171,8 +171,26 @@ namespace Game.Tests {
 				Run("wait 2");
 				Assert.Equal(100, Eat(role));
 
-				Drag(ScreenOf(role), new Vector3(row == 2 ? 200 : 800, 150, 0));
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 150 : 850, 100, 0));
 				Assert.Equal(100, Eat(role));
+			}
+		}
+
+		// A drag begun in the pose's one-shot clip walks the role until the release; the clip's end does not put it in
+		// the hold.
+		[Fact]
+		public void ADragBegunInThePoseClipKeepsWalkingUntilTheRelease() {
+			Enter();
+			foreach (int row in new[] { 2, 4 }) {
+				string role = row == 2 ? Princess : Prince;
+				Row(row);
+				Item(row, 1);
+				Assert.Equal(206, Eat(role));
+				bool held = false;
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 150 : 850, 150, 0), () => held |= Eat(role) == 201, 2.5f);
+				Assert.False(held);
+				Assert.Equal(206, Eat(role));
+				Run("wait 2.5");
 			}
 		}
 
