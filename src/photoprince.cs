@@ -235,7 +235,7 @@ public class PhotoPrince : PrinceRole
 
     /// <summary>
     /// Negative values on "eat" mark the idle phase of action num; with isStop it stays there,
-    /// otherwise the action is replayed after 0.5 s.
+    /// otherwise the action is replayed after 0.5 s if nothing has replaced the idle phase.
     /// </summary>
     protected void GoIdle(int num, bool isStop)  //进入第一个动作
     {
@@ -261,7 +261,8 @@ public class PhotoPrince : PrinceRole
 
             yield return new WaitForSeconds(0.5f);
 
-        ReturnAnimation(num);
+        if (ani.animator.GetInteger("eat") == -num)
+            ReturnAnimation(num);
     }
 
     protected void ReturnAnimation(int num)//有时候会覆盖

@@ -235,7 +235,7 @@ public class PhotoPrincess : PrincessRole {
 
 	/// <summary>
 	/// Negative values on "eat" mark the idle phase of action num; without isStop the action is
-	/// replayed 0.5 s later.
+	/// replayed 0.5 s later if nothing has replaced the idle phase.
 	/// </summary>
 	protected void GoIdle(int num, bool isStop)  //进入第一个动作
 	{
@@ -259,7 +259,8 @@ public class PhotoPrincess : PrincessRole {
 
 
 		yield return new WaitForSeconds(0.5f);
-		ReturnAnimation (num);
+		if (ani.animator.GetInteger ("eat") == -num)
+			ReturnAnimation (num);
 	}
 
 	protected void ReturnAnimation(int num)//有时候会覆盖

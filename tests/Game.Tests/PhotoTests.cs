@@ -194,6 +194,23 @@ namespace Game.Tests {
 			}
 		}
 
+		// A drag in the group pose's rest ends the group photo: both stand and stay standing.
+		[Fact]
+		public void ADragInTheGroupRestLeavesBothStanding() {
+			Enter();
+			Row(3);
+			Item(3, 2);
+			Run("wait 4.5");
+			for (int i = 0; i < 300 && Eat(Princess) >= 0; i++) EngineLoop.Step();
+			Assert.Equal(-13, Eat(Princess));
+			Assert.Equal(-13, Eat(Prince));
+
+			Drag(ScreenOf(Princess), new Vector3(150, 150, 0));
+			Run("wait 3");
+			Assert.Equal(100, Eat(Princess));
+			Assert.Equal(100, Eat(Prince));
+		}
+
 		[Fact]
 		public void DraggingTheWallPansTheCameraWithinItsLimitsAndItSpringsBackNearTheEnds() {
 			Enter();
