@@ -33,7 +33,7 @@ public class BuildingEvent : EventBase {
         if(index < buildingList.Count && buildingList[index]) {
             buildingList[index].SetActive(true);
         }
-        if(lastIndex == index) {
+        if(lastIndex == index && index < buildingList.Count) {
             if(isNoOne) {
                 ++ count;
                 // On a repeat, odd presses fade the piece out and hide it; even presses show it
@@ -54,7 +54,7 @@ public class BuildingEvent : EventBase {
                 }
             }
         }
-        else if(lastIndex != index) {
+        else if(lastIndex != index && index < buildingList.Count) {
             // A new index shows "back" pieces at once and fades "carpet" pieces in from
             // transparent; count restarts so the next repeat fades out.
             if(buildingList[index].name.StartsWith("back")) {
