@@ -16,9 +16,9 @@ public class CustomScroll : ScrollBase, ILoadIcon, IMove
 
     public bool Show(float duration = 0.5f, bool animation = true, ED_Void call = null)
     {
-        // A first show from Init is allowed even without keep, but the lines below still
-        // dereference keep.
-        if ((keep && state == ScrollState.Hided) || state == ScrollState.Init)
+        // Shows from Init (the first show) or Hided, and only with keep, which slides it in; like
+        // Hide, without keep it does nothing and returns false.
+        if (keep && (state == ScrollState.Hided || state == ScrollState.Init))
         {
             state = ScrollState.Showing;
             gameObject.SetActive(true);
