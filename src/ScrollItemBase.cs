@@ -116,6 +116,7 @@ public abstract class ScrollItemBase : MonoBehaviour
     protected virtual bool OnTouchBegin(DragObject drag)
     {
         hasMoved = false;
+        collided = false;
         if (scroll.OnItemTouchBegin != null) scroll.OnItemTouchBegin(this);
         return false;
     }
