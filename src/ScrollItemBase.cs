@@ -19,7 +19,7 @@ public abstract class ScrollItemBase : MonoBehaviour
     {
         // Gets the DragObject on the icon, adding one on first access, so Start can always
         // subscribe.
-        get { return icon.GetComponent<DragObject>() ?? icon.gameObject.AddComponent<DragObject>(); }   // 如果存在直接赋值，否则直接添加组件
+        get { DragObject d = icon.GetComponent<DragObject>(); return d != null ? d : icon.gameObject.AddComponent<DragObject>(); }   // 如果存在直接赋值，否则直接添加组件
     }
 
     public bool Enabled
