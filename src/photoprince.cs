@@ -127,6 +127,7 @@ public class PhotoPrince : PrinceRole
         if (rePostIndex != -10)
         {
             TakePhoto(rePostIndex);
+            rePostIndex = -10;
         }
 
         else
@@ -208,10 +209,12 @@ public class PhotoPrince : PrinceRole
     private IEnumerator CirculationPost(int index, float time)
     {
 
-        // After the one-shot clip's length, the looping hold value index+200 is set.
+        // After the one-shot clip's length, the looping hold value index+200 is set, unless a drag,
+        // another pose or its cancel has replaced the one-shot meanwhile.
         yield return new WaitForSeconds(time);
 
-        ani.PlayAnimation("eat", index + 200);
+        if (ani.animator.GetInteger("eat") == index + 205)
+            ani.PlayAnimation("eat", index + 200);
     }
 
     /// <summary>
@@ -232,7 +235,7 @@ public class PhotoPrince : PrinceRole
 
     /// <summary>
     /// Negative values on "eat" mark the idle phase of action num; with isStop it stays there,
-    /// otherwise the action is replayed after 0.5 s.
+    /// otherwise the action is replayed after 0.5 s if nothing has replaced the idle phase.
     /// </summary>
     protected void GoIdle(int num, bool isStop)  //进入第一个动作
     {
@@ -258,7 +261,8 @@ public class PhotoPrince : PrinceRole
 
             yield return new WaitForSeconds(0.5f);
 
-        ReturnAnimation(num);
+        if (ani.animator.GetInteger("eat") == -num)
+            ReturnAnimation(num);
     }
 
     protected void ReturnAnimation(int num)//有时候会覆盖

@@ -121,6 +121,7 @@ public class PhotoPrincess : PrincessRole {
         {
 
             TakePhoto(rePostIndex);
+            rePostIndex = -10;
         }
 
         else
@@ -159,9 +160,9 @@ public class PhotoPrincess : PrincessRole {
             }
         }
 
-        // Dragging during a group pose (11-14, positive or negated) clears any pending resume, so
+        // Dragging during a group pose (11-15, positive or negated) clears any pending resume, so
         // release goes back to 100 instead of a solo pose.
-        if (Mathf.Abs(ani.animator.GetInteger("eat")) >= 11 && Mathf.Abs(ani.animator.GetInteger("eat")) <= 14)
+        if (Mathf.Abs(ani.animator.GetInteger("eat")) >= 11 && Mathf.Abs(ani.animator.GetInteger("eat")) <= 15)
 
         {
             rePostIndex = -10;
@@ -210,10 +211,12 @@ public class PhotoPrincess : PrincessRole {
     private  IEnumerator  CirculationPost( int index, float time)
     {
 
-          // Waits one clip length, then switches to the looping hold index+200.
+          // Waits one clip length, then switches to the looping hold index+200 if the one-shot
+          // has not been replaced meanwhile (a drag, another pose or its cancel).
           yield return new WaitForSeconds(time);
 
-        ani.PlayAnimation("eat", index+200);
+        if (ani.animator.GetInteger("eat") == index+205)
+            ani.PlayAnimation("eat", index+200);
     }
     /// <summary>
     /// 取消照片播放的方法（动画）
@@ -232,7 +235,7 @@ public class PhotoPrincess : PrincessRole {
 
 	/// <summary>
 	/// Negative values on "eat" mark the idle phase of action num; without isStop the action is
-	/// replayed 0.5 s later.
+	/// replayed 0.5 s later if nothing has replaced the idle phase.
 	/// </summary>
 	protected void GoIdle(int num, bool isStop)  //进入第一个动作
 	{
@@ -256,7 +259,8 @@ public class PhotoPrincess : PrincessRole {
 
 
 		yield return new WaitForSeconds(0.5f);
-		ReturnAnimation (num);
+		if (ani.animator.GetInteger ("eat") == -num)
+			ReturnAnimation (num);
 	}
 
 	protected void ReturnAnimation(int num)//有时候会覆盖

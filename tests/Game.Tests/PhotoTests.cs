@@ -154,6 +154,63 @@ namespace Game.Tests {
 			Assert.Equal(208, Eat(Princess));
 		}
 
+		// The pose taken again at a release is not kept: once it is put down, a later drag ends standing.
+		[Fact]
+		public void AfterThePoseTakenAgainIsPutDownADragEndsStanding() {
+			Enter();
+			foreach (int row in new[] { 2, 4 }) {
+				string role = row == 2 ? Princess : Prince;
+				Row(row);
+				Item(row, 3);
+				Run("wait 2.5");
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 150 : 850, 150, 0));
+				Assert.Equal(208, Eat(role));
+				Run("wait 2.5");
+				Row(row);
+				Item(row, 3);
+				Run("wait 2");
+				Assert.Equal(100, Eat(role));
+
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 150 : 850, 100, 0));
+				Assert.Equal(100, Eat(role));
+			}
+		}
+
+		// A drag begun in the pose's one-shot clip walks the role until the release; the clip's end does not put it in
+		// the hold.
+		[Fact]
+		public void ADragBegunInThePoseClipKeepsWalkingUntilTheRelease() {
+			Enter();
+			foreach (int row in new[] { 2, 4 }) {
+				string role = row == 2 ? Princess : Prince;
+				Row(row);
+				Item(row, 1);
+				Assert.Equal(206, Eat(role));
+				bool held = false;
+				Drag(ScreenOf(role), new Vector3(row == 2 ? 150 : 850, 150, 0), () => held |= Eat(role) == 201, 2.5f);
+				Assert.False(held);
+				Assert.Equal(206, Eat(role));
+				Run("wait 2.5");
+			}
+		}
+
+		// A drag in the group pose's rest ends the group photo: both stand and stay standing.
+		[Fact]
+		public void ADragInTheGroupRestLeavesBothStanding() {
+			Enter();
+			Row(3);
+			Item(3, 2);
+			Run("wait 4.5");
+			for (int i = 0; i < 300 && Eat(Princess) >= 0; i++) EngineLoop.Step();
+			Assert.Equal(-13, Eat(Princess));
+			Assert.Equal(-13, Eat(Prince));
+
+			Drag(ScreenOf(Princess), new Vector3(150, 150, 0));
+			Run("wait 3");
+			Assert.Equal(100, Eat(Princess));
+			Assert.Equal(100, Eat(Prince));
+		}
+
 		[Fact]
 		public void DraggingTheWallPansTheCameraWithinItsLimitsAndItSpringsBackNearTheEnds() {
 			Enter();
@@ -191,6 +248,8 @@ namespace Game.Tests {
 			Run("tap UI Root/Screen_TopLeft/GameMenu/Photo", "wait 0.3");
 			Assert.NotNull(LBSnapshot.Current.texture);
 			Assert.NotNull(GameObject.Find("UI Root").transform.Find("SnapshotWaterMark1"));
+			// The photo shown is the capture with the watermark template over it.
+			Assert.Equal("SnapshotWaterMark1", LBSnapshot.Current.texture.name);
 
 			Run("tap UI Root/Snapshot/ButtonSave", "wait 0.3", "tap NormalPopupBox(Clone)/Ok", "wait 0.3");
 			Assert.True(File.Exists(Path.Combine(DataDir, "SavedPhoto0.png")));
