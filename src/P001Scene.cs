@@ -460,7 +460,7 @@ public class P001Scene : PMiniGame
             // A MeshCollider doesn't follow a skinned mesh's deformation, so the current pose is
             // baked into a new mesh and assigned to the collider. The mesh baked by the last
             // refresh is released; the model's own mesh is not.
-            if (collider.sharedMesh != render.sharedMesh) {Destroy(collider.sharedMesh);}
+            if (collider.sharedMesh != render.sharedMesh) Destroy(collider.sharedMesh);
             Mesh mesh = new Mesh();
             render.BakeMesh(mesh);
             collider.sharedMesh = mesh;
