@@ -49,12 +49,12 @@ public class P002Role : PrincessRole
         selfCollider.size = new Vector3(1,2.3f,1);
         selfCollider.center = new Vector3(0,1.2f,0);
         selfCollider.isTrigger = true;
-        DragObject eventDelegate = gameObject.AddComponent<DragObject>();
-        eventDelegate.NoTouchEffect = true;
-        eventDelegate.CanDragMove = false;
-        eventDelegate.OnTouchBegin += OnTouchSelfBegin;
-        eventDelegate.OnTouchEnd += OnTouchSelfEnd;
-        eventDelegate.OnMoving += OnMoveSelf;
+        DragObject drag = gameObject.AddComponent<DragObject>();
+        drag.NoTouchEffect = true;
+        drag.CanDragMove = false;
+        drag.OnTouchBegin += OnTouchSelfBegin;
+        drag.OnTouchEnd += OnTouchSelfEnd;
+        drag.OnMoving += OnMoveSelf;
         
         // The starting yaw is kept so ResetLookAt can turn the character back to face its original
         // direction.
