@@ -226,9 +226,9 @@ public class PrincessRole : MonoBehaviour {
 	{
 		for (int i = (int)E_DressUpType.Brow; i < (int)E_DressUpType.Count; i++) 
 		{
-			string dvType = ConversionDressUpToString((E_DressUpType)i);
+			string dvTypeStr = ConversionDressUpToString((E_DressUpType)i);
 			// ClearDress receives the enum name, which is also the key SetDress uses.
-			Singleton<GameProgressData>.Instance.ClearDress(_roleKey, dvType.ToString());
+			Singleton<GameProgressData>.Instance.ClearDress(_roleKey, dvTypeStr.ToString());
 		}
 
 		// These names match the make-up canvas objects; lipgloss shares the "lipstick" image.
