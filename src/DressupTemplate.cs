@@ -84,7 +84,7 @@ public class DressupTemplate
 			// colon the exact key would be one character short of the prefix and would fail. The
 			// colon also stops "Hair_01" from matching a longer key such as "Hair_010", because
 			// '0' is not ':'. string.StartsWith(string) compares using the current culture.
-			if(( it.Key.ToString() +":").StartsWith(key))
+			if(( it.Key +":").StartsWith(key))
 			{
 				// Adds the shared instance, not a copy. Changing a field on a returned entry
 				// changes it in the catalogue.

@@ -228,7 +228,7 @@ public class PrincessRole : MonoBehaviour {
 		{
 			string dvTypeStr = ConversionDressUpToString((E_DressUpType)i);
 			// ClearDress receives the enum name, which is also the key SetDress uses.
-			Singleton<GameProgressData>.Instance.ClearDress(_roleKey, dvTypeStr.ToString());
+			Singleton<GameProgressData>.Instance.ClearDress(_roleKey, dvTypeStr);
 		}
 
 		// These names match the make-up canvas objects; lipgloss shares the "lipstick" image.
