@@ -12,9 +12,9 @@ public class RoleChange : MonoBehaviour {
 			// Only the child whose name equals the selected role key stays active and becomes
 			// role.
 			if (r.name != Singleton<GameProgressData>.Instance.SelectRoleKey) {
-				r.gameObject.SetActive (false);
+				r.SetActive (false);
 			} else {
-				r.gameObject.SetActive (true);
+				r.SetActive (true);
 				role = r;
 			}
 		}
