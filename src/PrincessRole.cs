@@ -261,10 +261,10 @@ public class PrincessRole : MonoBehaviour {
 				dvType == E_DressUpType.Blusher || dvType == E_DressUpType.Lipstick || dvType == E_DressUpType.Lipgloss)
 			{
 				List<object> valueList = new List<object>();
-				List<MakeUpElement> gameObjs = mMakeUpElements[dvType];
-				for(int j=0;j<gameObjs.Count;j++)
+				List<MakeUpElement> makeUpObjs = mMakeUpElements[dvType];
+				for(int j=0;j<makeUpObjs.Count;j++)
 				{
-					GameObject go = gameObjs[j].target;
+					GameObject go = makeUpObjs[j].target;
 					string srcPath = Application.persistentDataPath + "/"+go.name + ".png";
 					string destPath = destDirectory + "/"+go.name + ".png";
 					if(System.IO.File.Exists(srcPath))
@@ -812,10 +812,10 @@ public class PrincessRole : MonoBehaviour {
 		case E_DressUpType.Blusher:
 		case E_DressUpType.Lipstick:
 		case E_DressUpType.Lipgloss:
-			List<MakeUpElement> gameObjs = mMakeUpElements[dressType];
-			for(int i=0, imax=gameObjs.Count; i<imax; i++)
+			List<MakeUpElement> makeUpObjs = mMakeUpElements[dressType];
+			for(int i=0, imax=makeUpObjs.Count; i<imax; i++)
 			{
-				GameObject go = gameObjs[i].target;
+				GameObject go = makeUpObjs[i].target;
 				XMCanvas xmCanvas = go.GetComponent<XMCanvas>();
 				if(xmCanvas != null)
 				{
@@ -842,12 +842,12 @@ public class PrincessRole : MonoBehaviour {
 	public void SavePaint(string dressTypeStr)
 	{
 		E_DressUpType dressType = ConversionDressUpToEnum(dressTypeStr);
-		List<MakeUpElement> gameObjs = mMakeUpElements[dressType];
+		List<MakeUpElement> makeUpObjs = mMakeUpElements[dressType];
 		//创建一个 稳定的材质  
 		Material material = new Material(Shader.Find ("Custom/CanvasCleanEffectSave"));
-		for(int i=0; i<gameObjs.Count; i++)
+		for(int i=0; i<makeUpObjs.Count; i++)
 		{
-			GameObject go = gameObjs[i].target;
+			GameObject go = makeUpObjs[i].target;
 			//1.贴图
 			//2.操作图
 			//3.绘制图
@@ -868,7 +868,7 @@ public class PrincessRole : MonoBehaviour {
 			Graphics.DrawTexture(new Rect(0,0,tex.width, tex.height), tex, material);
 			GL.PopMatrix();
 
-			Texture2D saveTexture = gameObjs[i].saveTexture;
+			Texture2D saveTexture = makeUpObjs[i].saveTexture;
 			// ReadPixels writes to saveTexture at its full size, so saveTexture must be at least
 			// as large as the canvas's _MainTex.
 			saveTexture.ReadPixels(new Rect(0,0, outputRT.width,outputRT.height), 0, 0);
@@ -877,7 +877,7 @@ public class PrincessRole : MonoBehaviour {
 			outputRT.Release();
 
 			Destroy(outputRT);
-			gameObjs[i].isSaved = true;
+			makeUpObjs[i].isSaved = true;
 		}
 		Destroy(material);
 	}
@@ -975,10 +975,10 @@ public class PrincessRole : MonoBehaviour {
 			if(dvType == E_DressUpType.Eyeline || dvType == E_DressUpType.Eyeshadow || 
 				dvType == E_DressUpType.Blusher || dvType == E_DressUpType.Lipstick || dvType == E_DressUpType.Lipgloss)
 			{
-				List<MakeUpElement> gameObjs = mMakeUpElements[dvType];
-				for(int j=0;j<gameObjs.Count;j++)
+				List<MakeUpElement> makeUpObjs = mMakeUpElements[dvType];
+				for(int j=0;j<makeUpObjs.Count;j++)
 				{
-					GameObject go = gameObjs[j].target;
+					GameObject go = makeUpObjs[j].target;
 					XMCanvas xmCanvas = go.GetComponent<XMCanvas>();
 					xmCanvas.SetDefaultCanvasMaterial();
 				}
