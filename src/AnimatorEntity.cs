@@ -15,7 +15,7 @@ public class AnimatorEntity : MonoBehaviour {
 	
 	protected string[] mLastStateName;
 
-	protected bool[] mLayerStateIsInTranslated;
+	protected bool[] mLayerStateIsInTransition;
 	
 	protected AnimatorStateInfo[] mLastAnimatorStateInfo;
 	
@@ -38,13 +38,13 @@ public class AnimatorEntity : MonoBehaviour {
 					// The layer is only marked as in transition if it is still reporting the last
 					// requested state while moving to a different one. Finishing that transition
 					// then raises the completion event.
-					if (mLayerStateIsInTranslated[i] == false) {
+					if (mLayerStateIsInTransition[i] == false) {
 						// 前一个状态不一样
 						if (animatorStateInfo.IsName(mLastStateName[i]) == false) {
 							// 获得真正的当前状态
 							mLastAnimatorStateInfo[i] = mAnimator.GetCurrentAnimatorStateInfo(i);
 							if (mLastAnimatorStateInfo[i].IsName(mLastStateName[i])) {
-								mLayerStateIsInTranslated[i] = true;
+								mLayerStateIsInTransition[i] = true;
 							}
 						} else {
 							// 前一个状态一样
@@ -55,8 +55,8 @@ public class AnimatorEntity : MonoBehaviour {
 					// Outside a transition, a layer that was marked as in transition has just left
 					// the requested state, so completion fires immediately.
 					animatorStateInfo = mAnimator.GetCurrentAnimatorStateInfo(i);
-					if (mLayerStateIsInTranslated[i] == true) {
-						mLayerStateIsInTranslated[i] = false;
+					if (mLayerStateIsInTransition[i] == true) {
+						mLayerStateIsInTransition[i] = false;
 						doCompleteEvent = true;
 					} else {
 						// Completion is decided by normalizedTime against aniOverProgress times
@@ -73,7 +73,7 @@ public class AnimatorEntity : MonoBehaviour {
 					// The flags are cleared before the handlers run, so a play reports its end once
 					// and a handler that starts a new animation (PlayAnimation sets the test again)
 					// begins from a clean layer state.
-					mLayerStateIsInTranslated[i] = false;
+					mLayerStateIsInTransition[i] = false;
 					mOpenStateTest = false;
 					if (this.OnAnimationCompleted != null) {
 						OnAnimationCompleted();
@@ -93,9 +93,9 @@ public class AnimatorEntity : MonoBehaviour {
 		// These per-layer arrays are sized once here, so layerIndex must stay below layerCount.
 		this.mLastStateName = new string[this.mAnimator.layerCount];
 		this.mLastAnimatorStateInfo = new AnimatorStateInfo[this.mAnimator.layerCount];
-		this.mLayerStateIsInTranslated = new bool[this.mAnimator.layerCount];
+		this.mLayerStateIsInTransition = new bool[this.mAnimator.layerCount];
 		for (int i = 0; i < this.mAnimator.layerCount; ++i) {
-			this.mLayerStateIsInTranslated[i] = false;
+			this.mLayerStateIsInTransition[i] = false;
 			this.mLastStateName[i] = string.Empty;
 		}
 	}
@@ -152,7 +152,7 @@ public class AnimatorEntity : MonoBehaviour {
 			this.mAniOverProgress = aniOverProgress;
 			this.mLoopCount = loopCount;
 			this.mOpenStateTest = true;
-			this.mLayerStateIsInTranslated[layerIndex] = false;
+			this.mLayerStateIsInTransition[layerIndex] = false;
 			return true;
 		}
 		
