@@ -57,7 +57,7 @@ public class AssetsBundleMainfest
     /// non-integer Version or a repeated Path throws partway through, which leaves only the entries
     /// read so far.
     /// </summary>
-    public void Serialize(string json)
+    public void Deserialize(string json)
     {
         ResMainfest.Clear();
 

@@ -92,7 +92,7 @@ namespace TORVILOR
             if (File.Exists(AssetsBundleUpdater.MainfestFilePath))
             {
                 AssetsBundleMainfest mfest = new AssetsBundleMainfest();
-                mfest.Serialize(File.ReadAllText(AssetsBundleUpdater.MainfestFilePath));
+                mfest.Deserialize(File.ReadAllText(AssetsBundleUpdater.MainfestFilePath));
                 foreach (KeyValuePair<string, AssetsBundleMainfest.ResVersion> param in mfest.ResMainfest)
                 {
                     maxVersionID = Mathf.Max(param.Value.Version, maxVersionID);

@@ -89,11 +89,11 @@ namespace TORVILOR
             if (mainfestTask.IsCompletedSuccessfully)
             {
                 AssetsBundleMainfest source = new AssetsBundleMainfest();
-                source.Serialize(Encoding.UTF8.GetString(mainfestTask.Result));
+                source.Deserialize(Encoding.UTF8.GetString(mainfestTask.Result));
                 AssetsBundleMainfest local = new AssetsBundleMainfest();
                 if (File.Exists(MainfestFilePath))
                 {
-                    local.Serialize(File.ReadAllText(MainfestFilePath));
+                    local.Deserialize(File.ReadAllText(MainfestFilePath));
                 }
 
                 List<string> changed = new List<string>();

@@ -47,7 +47,7 @@ namespace Game.Tests {
 			manifest.ResMainfest["UI/atlas"] = new AssetsBundleMainfest.ResVersion("c3", "d4", 7);
 
 			var copy = new AssetsBundleMainfest();
-			copy.Serialize(manifest.ToJson());
+			copy.Deserialize(manifest.ToJson());
 			Assert.Equal(2, copy.ResMainfest.Count);
 			Assert.Equal(7, copy.ResMainfest["UI/atlas"].Version);
 			Assert.Equal("a1", copy.ResMainfest["Model/princess"].UncompressCRC);
