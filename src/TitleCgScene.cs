@@ -7,7 +7,7 @@ public class TitleCgScene : PBase {
 	// 跳过按钮
 	protected DragObject mSkip;
 	// 覆盖UI视频的层，点击一次出现跳过按钮
-	protected DragObject mEvenCover;
+	protected DragObject mEventCover;
 	// TV 模型
 	protected GameObject mTVbox;
 	// 跳过按钮是否出现
@@ -27,8 +27,8 @@ public class TitleCgScene : PBase {
 		// 初始化 movie
 		this.InitMovie();
 		
-		// 初始化 EvenCover
-		this.InitEvenCover();
+		// 初始化 EventCover
+		this.InitEventCover();
 	}
 	
 	protected override void SuperStart () {
@@ -47,7 +47,7 @@ public class TitleCgScene : PBase {
 		// 播放背景音乐
 		WJSound2D.PlayBackgroundMusic("Audio/" + SoundTemplate.Tem("BGM:Homepage").Name, 1);
 
-		this.mEvenCover.gameObject.SetActive(true);
+		this.mEventCover.gameObject.SetActive(true);
 	}
 	
 	// 初始化跳过按钮
@@ -79,11 +79,11 @@ public class TitleCgScene : PBase {
 		this.mTVbox.transform.localScale = new Vector3(scaleX, scaleX * scaleY, 1);
 	}
 	
-	// 初始化EvenCover
-	protected void InitEvenCover() {
-		this.mEvenCover = GameObject.Find("EventCover").GetComponent<DragObject>();
+	// 初始化EventCover
+	protected void InitEventCover() {
+		this.mEventCover = GameObject.Find("EventCover").GetComponent<DragObject>();
 		if(PlayerPrefs.GetInt("CG_Showed", 0) == 1) {
-			this.mEvenCover.OnTouchBegin += delegate(DragObject sender) {
+			this.mEventCover.OnTouchBegin += delegate(DragObject sender) {
 				if(this.mIsShowSkip == true) {// 若已经显示隐藏之，反之亦然
 					this.HideSkip();
 				} else {
@@ -98,7 +98,7 @@ public class TitleCgScene : PBase {
 		}
 		// The cover stays hidden until OnLoaded, so taps cannot toggle Skip before the movie
 		// starts.
-		this.mEvenCover.gameObject.SetActive(false);
+		this.mEventCover.gameObject.SetActive(false);
 	}
 	
 	// 显示「跳过」
@@ -134,9 +134,9 @@ public class TitleCgScene : PBase {
 		GotoScene(PageNumber.Main.ToString(), "LoadingScene");
 		
 		// This uses Unity's object test, so a cover that is already destroyed is skipped.
-		if (mEvenCover)
-			Destroy(this.mEvenCover.gameObject);
-		this.mEvenCover = null;
+		if (mEventCover)
+			Destroy(this.mEventCover.gameObject);
+		this.mEventCover = null;
 
         return false;
 	}
