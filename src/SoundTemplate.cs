@@ -1125,19 +1125,19 @@ public class SoundTemplate
 		// At least one key part is required: an empty argument list throws
 		// IndexOutOfRangeException at keys[0], and a null first part throws
 		// NullReferenceException.
-		StringBuilder bx = new StringBuilder (keys [0].ToString ());
+		StringBuilder keyBuilder = new StringBuilder (keys [0].ToString ());
 		if (keys.Length > 1) {
 			for (int i = 1; i < keys.Length; i++) {
 				// Parts are joined with ':' and no trailing separator, so the result must equal a
 				// stored key exactly. Numbers are not zero-padded: Tem("P008", 1) looks up
 				// "P008:1" and finds nothing, while Tem("P008", "001") finds "P008:001".
-				bx.Append (":").Append (keys [i].ToString ());
+				keyBuilder.Append (":").Append (keys [i].ToString ());
 			}
 		}
 		SoundTemplate templateType;
 		// A key that is not in the catalogue gives null rather than an exception, so callers must
 		// check for null.
-		if (msData.TryGetValue (bx.ToString (), out templateType)) {
+		if (msData.TryGetValue (keyBuilder.ToString (), out templateType)) {
 			return templateType;
 		} else {
 			return null;
