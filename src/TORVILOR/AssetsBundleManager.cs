@@ -93,9 +93,9 @@ namespace TORVILOR
             {
                 AssetsBundleMainfest mfest = new AssetsBundleMainfest();
                 mfest.Deserialize(File.ReadAllText(AssetsBundleUpdater.MainfestFilePath));
-                foreach (KeyValuePair<string, AssetsBundleMainfest.ResVersion> param in mfest.ResMainfest)
+                foreach (KeyValuePair<string, AssetsBundleMainfest.ResVersion> entry in mfest.ResMainfest)
                 {
-                    maxVersionID = Mathf.Max(param.Value.Version, maxVersionID);
+                    maxVersionID = Mathf.Max(entry.Value.Version, maxVersionID);
                 }
             }
 
