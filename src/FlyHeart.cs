@@ -31,8 +31,6 @@ public class FlyHeart : MonoBehaviour
 	/// 飞往目的地
 	/// </summary>
 	protected void FlyToTarget() {
-		UISprite heartSprite = this.mHeart.GetComponent<UISprite>();
-		
 		this.mHeart.transform.DOMove(this.mDestPos, 0.8f).SetEase(Ease.InOutSine).OnComplete(() => {
 			Common.PlaySoundEffect("Particles:getheart");
 			

@@ -171,7 +171,6 @@ public abstract class PMiniGame : PBase {
     /// </summary>
     protected virtual void OnClickNextBtn()
     {
-		int curHeartCount = Singleton<GameProgressData>.Instance.GetRewardHeart();
 		// Three or more reward hearts send the player home; otherwise the next page is the enum
 		// value plus one, e.g. P001 goes to P002.
 		if (Singleton<GameProgressData>.Instance.GetRewardHeart() >= 3)
