@@ -92,10 +92,10 @@ namespace TORVILOR
             if (File.Exists(AssetsBundleUpdater.MainfestFilePath))
             {
                 AssetsBundleMainfest mfest = new AssetsBundleMainfest();
-                mfest.Serialize(File.ReadAllText(AssetsBundleUpdater.MainfestFilePath));
-                foreach (KeyValuePair<string, AssetsBundleMainfest.ResVersion> param in mfest.ResMainfest)
+                mfest.Deserialize(File.ReadAllText(AssetsBundleUpdater.MainfestFilePath));
+                foreach (KeyValuePair<string, AssetsBundleMainfest.ResVersion> entry in mfest.ResMainfest)
                 {
-                    maxVersionID = Mathf.Max(param.Value.Version, maxVersionID);
+                    maxVersionID = Mathf.Max(entry.Value.Version, maxVersionID);
                 }
             }
 
