@@ -34,7 +34,7 @@ public class ParabolaMove : MonoBehaviour
 	private float distanceToTarget;
 	private bool inverse;
 
-	private List<GameObject> tempPly = new List<GameObject>();
+	private List<GameObject> flyTrails = new List<GameObject>();
 
 	/// <summary>
 	/// StartShoot measures distanceToTarget again for each shot: a pooled object that is reused
@@ -97,10 +97,10 @@ public class ParabolaMove : MonoBehaviour
 		//生成飞行特效
 		// The last shot's trails are forgotten, so a reused pooled object keys its cleanup
 		// off this shot's first trail.
-		tempPly.Clear();
+		flyTrails.Clear();
 		for (int i=0;i<particleFly.Count;i++)
 		{
-			tempPly.Add(NGUITools.AddChild(gameObject,particleFly[i]));
+			flyTrails.Add(NGUITools.AddChild(gameObject,particleFly[i]));
 		}
 
 		if (delayTime > 0.0f)
@@ -164,11 +164,11 @@ public class ParabolaMove : MonoBehaviour
 		ParticleControlFade fade = null;
 		AutoDestructParticleSystem auto = null;
 
-		for(int i=0;i<tempPly.Count;i++)
+		for(int i=0;i<flyTrails.Count;i++)
 		{
-			if(tempPly[i])
+			if(flyTrails[i])
 			{
-				if(fade = tempPly[i].GetComponent<ParticleControlFade>())
+				if(fade = flyTrails[i].GetComponent<ParticleControlFade>())
 				{
 					fade.fadeoutTime = fadeTime;
 					fade.FadeOut();
@@ -179,9 +179,9 @@ public class ParabolaMove : MonoBehaviour
 
 		// Throws if particleFly is empty. The first trail decides cleanup: either the object is
 		// deactivated or destroyed when that trail's effect ends, or the trail is hidden at once.
-		if(tempPly[0])
+		if(flyTrails[0])
 		{
-			if(auto = tempPly[0].GetComponent<AutoDestructParticleSystem>())
+			if(auto = flyTrails[0].GetComponent<AutoDestructParticleSystem>())
 			{
 				auto.DestroyCall += delegate {
 					if(autoDestroy)
@@ -197,7 +197,7 @@ public class ParabolaMove : MonoBehaviour
 			}
 			else
 			{
-				tempPly[0].SetActive(false);
+				flyTrails[0].SetActive(false);
 			}
 		}
 	}
