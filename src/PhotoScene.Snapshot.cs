@@ -17,40 +17,40 @@ public partial class PhotoScene
             UnityEngine.Object.Destroy(mSnapshotWaterMark.gameObject);
         }
 
-        // num cycles the watermark templates 1 to 7; after 7 it is reset to 0 so the next snapshot
+        // waterMarkNumber cycles the watermark templates 1 to 7; after 7 it is reset to 0 so the next snapshot
         // uses template 1 again.
-        num++;
+        waterMarkNumber++;
 
-        // Prefab name is built as SnapshotWaterMark0 plus num, so it only matches two-digit names
-        // while num stays below 10.
-        string prefab = "Entities/PhotoScenes/SnapshotWaterMark0" + num;
+        // Prefab name is built as SnapshotWaterMark0 plus waterMarkNumber, so it only matches two-digit names
+        // while waterMarkNumber stays below 10.
+        string prefab = "Entities/PhotoScenes/SnapshotWaterMark0" + waterMarkNumber;
 
         mSnapshotWaterMark = NGUITools.AddChild(GameObject.Find("UI Root"), Resources.Load(prefab) as GameObject);
-        mSnapshotWaterMark.name = "SnapshotWaterMark" + num;
+        mSnapshotWaterMark.name = "SnapshotWaterMark" + waterMarkNumber;
         mSnapshotWaterMark.SetActive(false);
 
         // Aspect ratio width over height; above 1.4 counts as a wide screen, e.g. 1920x1080 gives
         // 1.78.
         float x = Screen.width * 1.0f / (Screen.height * 1.0f);
 
-        if (num == 1 && x > 1.4)
+        if (waterMarkNumber == 1 && x > 1.4)
         {
             // On wide screens some template children are stretched only in x so they still span
             // the width; y and z keep their scale.
             ChangeScale(mSnapshotWaterMark.transform.GetChild(3).GetChild(0).gameObject, 1.35f);
         }
-        if (num == 3 && x > 1.4)
+        if (waterMarkNumber == 3 && x > 1.4)
         {
             ChangeScale(mSnapshotWaterMark.transform.GetChild(1).GetChild(0).gameObject, 2.4f);
         }
-        if (num == 4 && x > 1.4)
+        if (waterMarkNumber == 4 && x > 1.4)
         {
             ChangeScale(mSnapshotWaterMark.transform.GetChild(1).GetChild(0).gameObject, 2.4f);
             ChangeScale(mSnapshotWaterMark.transform.GetChild(2).GetChild(0).gameObject, 2.4f);
         }
-        if (num == 7)
+        if (waterMarkNumber == 7)
         {
-            num = 0;
+            waterMarkNumber = 0;
         }
     }
     /// <summary>

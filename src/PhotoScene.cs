@@ -19,7 +19,7 @@ public partial class PhotoScene:PMiniGame{
 	protected GameObject doubleScroll;
 	protected GameObject mainCamera;
 	protected Vector3 originalPos;
-	int num;
+	int waterMarkNumber;
 
 	
 	protected override void SuperAwake ()
