@@ -31,19 +31,19 @@ public partial class PhotoScene
 
         // Aspect ratio width over height; above 1.4 counts as a wide screen, e.g. 1920x1080 gives
         // 1.78.
-        float x = Screen.width * 1.0f / (Screen.height * 1.0f);
+        float aspect = Screen.width * 1.0f / (Screen.height * 1.0f);
 
-        if (waterMarkNumber == 1 && x > 1.4)
+        if (waterMarkNumber == 1 && aspect > 1.4)
         {
             // On wide screens some template children are stretched only in x so they still span
             // the width; y and z keep their scale.
             ChangeScale(mSnapshotWaterMark.transform.GetChild(3).GetChild(0).gameObject, 1.35f);
         }
-        if (waterMarkNumber == 3 && x > 1.4)
+        if (waterMarkNumber == 3 && aspect > 1.4)
         {
             ChangeScale(mSnapshotWaterMark.transform.GetChild(1).GetChild(0).gameObject, 2.4f);
         }
-        if (waterMarkNumber == 4 && x > 1.4)
+        if (waterMarkNumber == 4 && aspect > 1.4)
         {
             ChangeScale(mSnapshotWaterMark.transform.GetChild(1).GetChild(0).gameObject, 2.4f);
             ChangeScale(mSnapshotWaterMark.transform.GetChild(2).GetChild(0).gameObject, 2.4f);
