@@ -225,10 +225,10 @@ public class PhotoPrince : PrinceRole
     {
 
         // index+210 plays the cancel clip; its completion callback returns to 100.
-        ani.PlayAnimation("eat", index + 210, zuoZhao);
+        ani.PlayAnimation("eat", index + 210, CancelTakePhotoEnd);
     }
 
-    void zuoZhao(CustomAnimator a)
+    void CancelTakePhotoEnd(CustomAnimator a)
     {
         ani.PlayAnimation("eat", 100);
     }

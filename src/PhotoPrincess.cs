@@ -225,10 +225,10 @@ public class PhotoPrincess : PrincessRole {
 	public void CancelTakePhoto(int index)
 	{
 
-		ani.PlayAnimation ("eat", index+210, zuoZhao);
+		ani.PlayAnimation ("eat", index+210, CancelTakePhotoEnd);
 	}
 
-	void zuoZhao (CustomAnimator a)
+	void CancelTakePhotoEnd (CustomAnimator a)
 	{
 		ani.PlayAnimation ("eat", 100);
 	}
