@@ -53,14 +53,14 @@ public class GroupPhototEvent : EventBase {
     }
 
 
-    public void SetDress(bool isTrue)
+    public void SetDress(bool enable)
     {
         // Only active children named "dress_" are changed.
         foreach (Transform t in princess.transform)
         {
             if (t.gameObject.name.StartsWith("dress_") && t.gameObject.activeSelf)
             {
-                t.GetComponent<TORVILOR.SpringSkeleton>().SetEnable(isTrue);
+                t.GetComponent<TORVILOR.SpringSkeleton>().SetEnable(enable);
                 
                 Debug.Log(t.gameObject.name);
             }
