@@ -81,9 +81,7 @@ public class Firework : MonoBehaviour
 
 		Vector3 pos = new Vector3(vx,vy,vz);
 
-		Vector3 worldPos = transform.TransformPoint(pos);
-
-		return worldPos;
+		return transform.TransformPoint(pos);
 	}
 
 	/// <summary>
