@@ -24,11 +24,9 @@ public class AppendChild : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
-		GameObject[] list = null;
 		foreach (var item in appendList.List)
 		{
-			list = GameObject.FindGameObjectsWithTag(item.target);
-			foreach (var i in list) //多个tag相同的目标
+			foreach (var i in GameObject.FindGameObjectsWithTag(item.target)) //多个tag相同的目标
 			{
 				foreach(var j in item.childrenList)
 				{
