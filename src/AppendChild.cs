@@ -26,11 +26,11 @@ public class AppendChild : MonoBehaviour
 	{
 		foreach (var item in appendList.List)
 		{
-			foreach (var i in GameObject.FindGameObjectsWithTag(item.target)) //多个tag相同的目标
+			foreach (var parent in GameObject.FindGameObjectsWithTag(item.target)) //多个tag相同的目标
 			{
-				foreach(var j in item.childrenList)
+				foreach(var child in item.childrenList)
 				{
-					NGUITools.AddChild(i,j);
+					NGUITools.AddChild(parent,child);
 				}
 			}
 		}
