@@ -56,12 +56,12 @@ public class EffectEvent : EventBase {
         else {
             // mEffect may be null here; the hand items toggle from the left hand's state.
             Destroy(mEffect);
-            GameObject handLeft = WJUtils.FindGameObjectByName(handL, "photo005");
-            GameObject handRight = WJUtils.FindGameObjectByName(handR, "photo005");
-            if (handLeft.activeSelf)
+            GameObject leftHandItem = WJUtils.FindGameObjectByName(handL, "photo005");
+            GameObject rightHandItem = WJUtils.FindGameObjectByName(handR, "photo005");
+            if (leftHandItem.activeSelf)
             {
-                handLeft.SetActive(false);
-                handRight.SetActive(false);
+                leftHandItem.SetActive(false);
+                rightHandItem.SetActive(false);
             }
             else
             {
