@@ -182,9 +182,9 @@ public class ScrollLayer : MonoBehaviour
 	
 	protected void ResetItemState()
 	{
-		string cs = string.Empty;
+		string selectedKey = string.Empty;
 		if (OnQueryItem != null) {
-			cs = OnQueryItem(ScrollItemType);	
+			selectedKey = OnQueryItem(ScrollItemType);	
 		}
 		
 		for (int i = 0; i < mScrollItems.Count; i++) 
@@ -203,7 +203,7 @@ public class ScrollLayer : MonoBehaviour
 
 			// The currently selected key wins over every other rule, and selecting clears the
 			// item's new flag.
-			if (mScrollItems [i].Template.key == cs) { // is Selected state?
+			if (mScrollItems [i].Template.key == selectedKey) { // is Selected state?
 				mScrollItems [i].CurState = ScrollItem.State.Selected;
 				SetIsNewSign (mScrollItems [i].Template.key, false);
 			} else {
