@@ -100,10 +100,10 @@ public class ScrollLayer : MonoBehaviour
 		Dictionary<string, ScrollItemTemplate> oAllTemplateDic = ScrollItemTemplate.Dic();
 		GameObject gridParent = WJUtils.FindGameObjectByNameInAllChildren(gameObject, "ItemsList");
 		Vector3 shiftValue = Vector3.zero;
-		UIScrollView movement = gridParent.GetComponent<UIScrollView>();
+		UIScrollView scrollView = gridParent.GetComponent<UIScrollView>();
 		// Items sit ItemSpace apart along the scroll axis; with ItemSpace 80 the third item is at
 		// ItemOffset plus 160 right, or 160 down when vertical.
-		if(movement.movement == UIScrollView.Movement.Horizontal)
+		if(scrollView.movement == UIScrollView.Movement.Horizontal)
 		{
 			shiftValue = Vector3.right;
 		}
