@@ -10,7 +10,7 @@ public class NormalPopupBox : PopupBoxBase {
         // "UI/Prefabs/NormalPopupBox" that carries this component.
         GameObject objUIRoot = GameObject.Find("UI Root");
         GameObject objPopupBox = NGUITools.AddChild(objUIRoot, Resources.Load("UI/Prefabs/NormalPopupBox") as GameObject);
-        objPopupBox.GetComponent<NormalPopupBox>().Show((ED_Void)null, PopupMode.ScaleOutbackWithAlpha);
+        objPopupBox.GetComponent<NormalPopupBox>().Show(null, PopupMode.ScaleOutbackWithAlpha);
         return objPopupBox.GetComponent<NormalPopupBox>();
     }
 

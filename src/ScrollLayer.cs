@@ -44,14 +44,14 @@ public class ScrollLayer : MonoBehaviour
 			enable = value;
 			foreach (var item in mScrollItems)
 			{
-				(item.mIcon.GetComponent<BoxCollider>() as Collider).enabled = enable;
+				item.mIcon.GetComponent<BoxCollider>().enabled = enable;
 			
 				// Looked up again on every item, so with an empty list the scroll view is not
 				// toggled at all.
 				UIScrollView mScrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
 				if(mScrollView)
 				{
-					(mScrollView as Behaviour).enabled = enable;
+					mScrollView.enabled = enable;
 				}
 				else
 				{
