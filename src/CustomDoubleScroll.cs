@@ -116,7 +116,7 @@ public class CustomDoubleScroll : CustomScroll
     public void HideChoicedSubScroll(){
         if(subScroll.gameObject.activeSelf){
             subScroll.GetComponent<CustomSubScroll>().Hide();// hide 子panel
-            subScroll.GetComponent<CustomSubScroll>().ChangeState(2);// 子panel状态设置
+            subScroll.GetComponent<CustomSubScroll>().ChangeState((int)ScrollState.Hided);// 子panel状态设置
         }
         ScrollItemNormal parent = null;
         foreach (Transform child in doubleScrollItems.transform)
