@@ -83,7 +83,6 @@ public class CustomDoubleScroll : CustomScroll
             subScroll.Switch(0.5f, true, delegate {
                 LoadAtlas(normalItem.index);
                 subScroll.Load(subScroll.prefix, false);
-                ILoadIcon load = null;
                 // The last prefix character is dropped to form the key; choseContent holds the
                 // previously chosen sub index, or -1 for none.
                 int index = subScroll.GainChoseContentKey(subScroll.prefix.Substring(0, subScroll.prefix.Length - 1));
