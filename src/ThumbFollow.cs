@@ -33,8 +33,7 @@ public class ThumbFollow : MonoBehaviour {
 		pos.x =  Mathf.Sin(value) * R;
 		pos.y =  Mathf.Cos(value) * R;
 		pos.z=transform.position.z;
-		Vector3 point=transform.parent.TransformPoint(pos);
-		transform.position=point;
+		transform.position=transform.parent.TransformPoint(pos);
 	}
 	
 	/// <summary>
@@ -49,13 +48,11 @@ public class ThumbFollow : MonoBehaviour {
 			value=destValue*360;
 		}
 		
-		Vector3 point=GetPos(value);
-		transform.position=point;
+		transform.position=GetPos(value);
 	}
 	
 	public void ResetPoition(){
-		Vector3 point=GetPos();
-		transform.position=point;
+		transform.position=GetPos();
 	}
 	
 	/// <summary>
@@ -101,7 +98,6 @@ public class ThumbFollow : MonoBehaviour {
 		pos.x =  Mathf.Sin(value) * R;
 		pos.y =  Mathf.Cos(value) * R;
 		pos.z=transform.position. z;
-		Vector3 point=transform.parent.TransformPoint(pos);
-		return point;
+		return transform.parent.TransformPoint(pos);
 	}
 }
