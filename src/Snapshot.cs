@@ -18,15 +18,13 @@ public class Snapshot : MonoBehaviour
             Common.PlaySoundEffect("Common:button");
             // Every share or mail first writes the last screenshot to a file and attaches the
             // returned path.
-            string str = WJUtils.SaveLastScreenshot(false);
-            WJUtils.SharePhoto(str, string.Empty, "YOUR_FACEBOOK_APP_ID");
+            WJUtils.SharePhoto(WJUtils.SaveLastScreenshot(false), string.Empty, "YOUR_FACEBOOK_APP_ID");
         }
         else if (name == "ButtonEmail")
         {
             Common.PlaySoundEffect("Common:button");
-            string str2 = WJUtils.SaveLastScreenshot(false);
             // The string's fields are separated by '|'; the screenshot path goes last.
-            WJUtils.SendEMail("|Princess Love Diary - Sweet Date Story!|Look at the best app for you!\n\nIt's the funnest Kids game.\n\nHere is a link to Princess Love Diary - Sweet Date Story in the App Store: https://play.google.com/store/apps/details?id=com.torvilor.lovediary|" + str2);
+            WJUtils.SendEMail("|Princess Love Diary - Sweet Date Story!|Look at the best app for you!\n\nIt's the funnest Kids game.\n\nHere is a link to Princess Love Diary - Sweet Date Story in the App Store: https://play.google.com/store/apps/details?id=com.torvilor.lovediary|" + WJUtils.SaveLastScreenshot(false));
         }
         else if (name == "ButtonPhotos")
         {
