@@ -38,10 +38,8 @@ public class GetFreePanel : PopupBoxBase
         this.mWatch = WJUtils.FindComponent<UIButton>(base.gameObject, "watch");
         EventDelegate watchDelegate = new EventDelegate(this, "OnClickWatch");
         this.mWatch.onClick.Add(watchDelegate);
-        UILabel label01 = WJUtils.FindComponent<UILabel>(base.gameObject, "Label01");
-        label01.text = StringsTemplate.Tem(new object[] { "GetFreePanel_0" }).text;
-        UILabel label02 = WJUtils.FindComponent<UILabel>(base.gameObject, "Label02");
-        label02.text = StringsTemplate.Tem(new object[] { "GetFreePanel_1" }).text;
+        WJUtils.FindComponent<UILabel>(base.gameObject, "Label01").text = StringsTemplate.Tem(new object[] { "GetFreePanel_0" }).text;
+        WJUtils.FindComponent<UILabel>(base.gameObject, "Label02").text = StringsTemplate.Tem(new object[] { "GetFreePanel_1" }).text;
         this.mScheduleLab = WJUtils.FindComponent<UILabel>(base.gameObject, "Times");
         this.mScheduleSpr = WJUtils.FindComponent<UISprite>(base.gameObject, "schedule");
         WJUtils.FindComponent<UISprite>(base.gameObject, "HeadIcon").spriteName = this.Template.Icon;
