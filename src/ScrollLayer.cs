@@ -48,10 +48,10 @@ public class ScrollLayer : MonoBehaviour
 			
 				// Looked up again on every item, so with an empty list the scroll view is not
 				// toggled at all.
-				UIScrollView mScrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
-				if(mScrollView)
+				UIScrollView scrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
+				if(scrollView)
 				{
-					mScrollView.enabled = enable;
+					scrollView.enabled = enable;
 				}
 				else
 				{
@@ -337,8 +337,8 @@ public class ScrollLayer : MonoBehaviour
 
 	public void MoveComplete()
 	{
-		UIScrollView mScrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
-		WJNGUITools.ScrollViewAutoScroll(mScrollView, 3f, 0f);
+		UIScrollView scrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
+		WJNGUITools.ScrollViewAutoScroll(scrollView, 3f, 0f);
 	}
 }
 #endregion
