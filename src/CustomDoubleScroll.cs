@@ -83,7 +83,6 @@ public class CustomDoubleScroll : CustomScroll
             subScroll.Switch(0.5f, true, delegate {
                 LoadAtlas(normalItem.index);
                 subScroll.Load(subScroll.prefix, false);
-                ILoadIcon load = null;
                 // The last prefix character is dropped to form the key; choseContent holds the
                 // previously chosen sub index, or -1 for none.
                 int index = subScroll.GainChoseContentKey(subScroll.prefix.Substring(0, subScroll.prefix.Length - 1));
@@ -116,7 +115,7 @@ public class CustomDoubleScroll : CustomScroll
     public void HideChoicedSubScroll(){
         if(subScroll.gameObject.activeSelf){
             subScroll.GetComponent<CustomSubScroll>().Hide();// hide 子panel
-            subScroll.GetComponent<CustomSubScroll>().ChangeState(2);// 子panel状态设置
+            subScroll.GetComponent<CustomSubScroll>().ChangeState((int)ScrollState.Hided);// 子panel状态设置
         }
         ScrollItemNormal parent = null;
         foreach (Transform child in doubleScrollItems.transform)

@@ -44,14 +44,14 @@ public class ScrollLayer : MonoBehaviour
 			enable = value;
 			foreach (var item in mScrollItems)
 			{
-				(item.mIcon.GetComponent<BoxCollider>() as Collider).enabled = enable;
+				item.mIcon.GetComponent<BoxCollider>().enabled = enable;
 			
 				// Looked up again on every item, so with an empty list the scroll view is not
 				// toggled at all.
-				UIScrollView mScrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
-				if(mScrollView)
+				UIScrollView scrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
+				if(scrollView)
 				{
-					(mScrollView as Behaviour).enabled = enable;
+					scrollView.enabled = enable;
 				}
 				else
 				{
@@ -100,10 +100,10 @@ public class ScrollLayer : MonoBehaviour
 		Dictionary<string, ScrollItemTemplate> oAllTemplateDic = ScrollItemTemplate.Dic();
 		GameObject gridParent = WJUtils.FindGameObjectByNameInAllChildren(gameObject, "ItemsList");
 		Vector3 shiftValue = Vector3.zero;
-		UIScrollView movement = gridParent.GetComponent<UIScrollView>();
+		UIScrollView scrollView = gridParent.GetComponent<UIScrollView>();
 		// Items sit ItemSpace apart along the scroll axis; with ItemSpace 80 the third item is at
 		// ItemOffset plus 160 right, or 160 down when vertical.
-		if(movement.movement == UIScrollView.Movement.Horizontal)
+		if(scrollView.movement == UIScrollView.Movement.Horizontal)
 		{
 			shiftValue = Vector3.right;
 		}
@@ -182,9 +182,9 @@ public class ScrollLayer : MonoBehaviour
 	
 	protected void ResetItemState()
 	{
-		string cs = string.Empty;
+		string selectedKey = string.Empty;
 		if (OnQueryItem != null) {
-			cs = OnQueryItem(ScrollItemType);	
+			selectedKey = OnQueryItem(ScrollItemType);	
 		}
 		
 		for (int i = 0; i < mScrollItems.Count; i++) 
@@ -203,7 +203,7 @@ public class ScrollLayer : MonoBehaviour
 
 			// The currently selected key wins over every other rule, and selecting clears the
 			// item's new flag.
-			if (mScrollItems [i].Template.key == cs) { // is Selected state?
+			if (mScrollItems [i].Template.key == selectedKey) { // is Selected state?
 				mScrollItems [i].CurState = ScrollItem.State.Selected;
 				SetIsNewSign (mScrollItems [i].Template.key, false);
 			} else {
@@ -337,8 +337,8 @@ public class ScrollLayer : MonoBehaviour
 
 	public void MoveComplete()
 	{
-		UIScrollView mScrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
-		WJNGUITools.ScrollViewAutoScroll(mScrollView, 3f, 0f);
+		UIScrollView scrollView = WJUtils.FindComponent<UIScrollView>(gameObject, "ItemsList");
+		WJNGUITools.ScrollViewAutoScroll(scrollView, 3f, 0f);
 	}
 }
 #endregion
