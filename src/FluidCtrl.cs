@@ -48,6 +48,6 @@ public class FluidCtrl : MonoBehaviour {
         // Kills the earlier pour tween (its id is this object) without completing it, so a repeated
         // pour starts from the current level.
         DG.Tweening.DOTween.Kill(gameObject,false);
-        DG.Tweening.Tween tw = DG.Tweening.DOTween.To(() => water.BaseHeight,(float value) => water.BaseHeight = value,height,time).SetId(gameObject);
+        DG.Tweening.DOTween.To(() => water.BaseHeight,(float value) => water.BaseHeight = value,height,time).SetId(gameObject);
     }
 }
