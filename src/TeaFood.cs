@@ -28,8 +28,8 @@ public class TeaFood : Food {
     }
 
     void DoPour(CupInfo cup,RoleBase b) {
-        GameObject waterPos = cup.waterPos.transform.parent.gameObject;
-        DrinkTea d = waterPos.GetComponentInChildren<DrinkTea>();
+        GameObject cupHolder = cup.waterPos.transform.parent.gameObject;
+        DrinkTea d = cupHolder.GetComponentInChildren<DrinkTea>();
         GameObject obj = d.gameObject;
         // Pouring only happens once that cup's drink has been used up (currentEatTime at least
         // eatTime).
