@@ -316,7 +316,7 @@ public class P003Scene : PMiniGame
             MeshCollider[] colliderArray = ringObject.GetComponentsInChildren<MeshCollider>();
             // The first MeshCollider under the ring anchor is the particle anchor. A ring with no
             // collider throws here.
-            GameObject soundObj = colliderArray[0].gameObject;
+            GameObject particleAnchor = colliderArray[0].gameObject;
 
             // Child 0 is the ring itself and child 1, if present, is its decoration. An empty
             // resName means the decoration is removed.
@@ -334,7 +334,7 @@ public class P003Scene : PMiniGame
                     {
                         GameObject.Destroy(deco);
                         ringObject = WJUtils.InstantiatePrefab(resName, ringObject, true);
-                        GameObject po = Common.ShowParticles("Particles/p003/finger", soundObj, 5f, true).gameObject;
+                        GameObject po = Common.ShowParticles("Particles/p003/finger", particleAnchor, 5f, true).gameObject;
                         // The particle is scaled up 50x, presumably to match the hand model's
                         // scale.
                         po.transform.localScale = 50 * Vector3.one;
@@ -345,7 +345,7 @@ public class P003Scene : PMiniGame
                 {
                     GameObject deco = ringObject.transform.GetChild(1).gameObject;
                     GameObject.Destroy(deco);
-                    GameObject po = Common.ShowParticles("Particles/p003/finger", soundObj, 5f, true).gameObject;
+                    GameObject po = Common.ShowParticles("Particles/p003/finger", particleAnchor, 5f, true).gameObject;
                     po.transform.localScale = 50 * Vector3.one;
                 }
             }
@@ -355,7 +355,7 @@ public class P003Scene : PMiniGame
                 if (resName != string.Empty)
                 {
                     ringObject = WJUtils.InstantiatePrefab(resName, ringObject, true);
-                    GameObject po = Common.ShowParticles("Particles/p003/finger", soundObj, 5f, true).gameObject;
+                    GameObject po = Common.ShowParticles("Particles/p003/finger", particleAnchor, 5f, true).gameObject;
                     po.transform.localScale = 50 * Vector3.one;
                 }
             }
