@@ -182,8 +182,8 @@ public class P003Scene : PMiniGame
         #endregion
 
         #region 手的触摸初始化
-        NGUIEventDelegate nglEvent = hand.GetComponent<NGUIEventDelegate>();
-        nglEvent.OnTouchBegin += OnTouchHandBegin;
+        NGUIEventDelegate handTouchEvent = hand.GetComponent<NGUIEventDelegate>();
+        handTouchEvent.OnTouchBegin += OnTouchHandBegin;
         #endregion
 
         mShowUI = root.FindGameObjectByNameInAllChildren("ShowUI");
