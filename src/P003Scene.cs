@@ -213,7 +213,7 @@ public class P003Scene : PMiniGame
     /// </summary>
     public bool IsPlaying(string name,int layerIndex = 0)
     {
-        bool flag = false;
+        bool isPlaying = false;
         if (mAnimator != null)
         {
             if (mAnimator.IsInTransition(layerIndex))
@@ -222,7 +222,7 @@ public class P003Scene : PMiniGame
                 AnimatorStateInfo cstateInfo = mAnimator.GetCurrentAnimatorStateInfo(layerIndex);
                 if (cstateInfo.IsName(name) || nstateInfo.IsName(name))
                 {
-                    flag = true;
+                    isPlaying = true;
                 }
             }
             else
@@ -230,11 +230,11 @@ public class P003Scene : PMiniGame
                 AnimatorStateInfo cstateInfo = mAnimator.GetCurrentAnimatorStateInfo(layerIndex);
                 if (cstateInfo.IsName(name))
                 {
-                    flag = true;
+                    isPlaying = true;
                 }
             }
         }
-        return flag;
+        return isPlaying;
     }
 
     protected void OnAnimatorStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
