@@ -601,8 +601,7 @@ public class P003Scene : PMiniGame
     {
         string type = sender.Template.Type;
         Vector3 pos = Vector3.zero;
-        Camera mainCamera = UICamera.mainCamera;
-        pos = mainCamera.WorldToScreenPoint(collisionPos);
+        pos = UICamera.mainCamera.WorldToScreenPoint(collisionPos);
         // The screen point is pushed out to the near plane so the ray or painting point starts
         // just in front of the main camera.
         pos.z = Camera.main.nearClipPlane;
