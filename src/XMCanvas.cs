@@ -323,10 +323,10 @@ public class XMCanvas : MonoBehaviour
 		saveMat.SetTexture("_DrawTex", mCanvasMaterial.GetTexture("_DrawTex"));
 		saveMat.SetFloat("_BeginDraw", 1.0f);
 
-		Texture tempTex = mCanvasMaterial.GetTexture("_MainTex");
+		Texture baseTex = mCanvasMaterial.GetTexture("_MainTex");
 
 		RenderTexture previous = RenderTexture.active;
-		RenderTexture newTexture = new RenderTexture(tempTex.width, tempTex.height, 0, RenderTextureFormat.ARGB32);
+		RenderTexture newTexture = new RenderTexture(baseTex.width, baseTex.height, 0, RenderTextureFormat.ARGB32);
 		newTexture.Create();
 		RenderTexture.active = newTexture;
 
@@ -335,8 +335,8 @@ public class XMCanvas : MonoBehaviour
 		GL.LoadPixelMatrix(0, newTexture.width, newTexture.height, 0);
 						
 		Graphics.DrawTexture(
-			new Rect(0, 0, tempTex.width, tempTex.height),
-			 tempTex, saveMat);
+			new Rect(0, 0, baseTex.width, baseTex.height),
+			 baseTex, saveMat);
 		GL.PopMatrix();
 		
 		Texture2D readTexture = savedTexture;
