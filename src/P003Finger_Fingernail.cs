@@ -94,7 +94,7 @@ public class FingernailManager
 
         // The loop deactivates every other shape of this finger, so only one shape is ever
         // visible. If shape is Count, nothing matches and null is returned.
-        for (int i = 0; i < 5; ++i)
+        for (int i = 0; i < (int)E_FingernailShape.Count; ++i)
         {
             GameObject shapeObj = WJUtils.FindGameObjectByName(parentObj, "shape_0" + (i + 1));
             if ((i +1) == shapeIndex)
@@ -116,11 +116,10 @@ public class FingernailManager
     public static void RefreshMeshCollider()
     {
         GameObject handObj = WJUtils.FindGameObjectByName(mFingerRoot, "P003_Hand");
-        // The counts of 5 here must stay equal to the finger and shape counts in the enums.
-        for (int i = 0; i < 5; ++i)
+        for (int i = 0; i < (int)E_FingernailType.Count; ++i)
         {
             GameObject parentObj = WJUtils.FindGameObjectByName(handObj, "A_" + i);
-            for (int j = 0; j < 5; ++j)
+            for (int j = 0; j < (int)E_FingernailShape.Count; ++j)
             {
                 GameObject shapeObj = WJUtils.FindGameObjectByName(parentObj, "shape_0" + (j + 1));
 
