@@ -31,7 +31,7 @@ public class P003Scene : PMiniGame
     /// Index i holds finger (E_FingernailType)i. Shape changes replace the element in its slot, so
     /// references to an old element go stale.
     /// </summary>
-    protected FingernailElement[] mFingernailElementArray = new FingernailElement[5];
+    protected FingernailElement[] mFingernailElementArray = new FingernailElement[(int)FingernailManager.E_FingernailType.Count];
     protected Vector3 mScrollContainerPos = Vector3.zero;
     /// <summary>
     /// Cleared on every item click and set again 0.3s later by OnChangeToCanDressup, so repeated
@@ -42,8 +42,8 @@ public class P003Scene : PMiniGame
     /// Per-finger material instances for the highlight tips. They start fully transparent and are
     /// faded by MaterialTipAnimation.
     /// </summary>
-    protected Material[] mFingerTipMaterialArray = new Material[5];
-    protected Material[] mRingTipMaterialArray = new Material[5];
+    protected Material[] mFingerTipMaterialArray = new Material[(int)FingernailManager.E_FingernailType.Count];
+    protected Material[] mRingTipMaterialArray = new Material[(int)FingernailManager.E_FingernailType.Count];
 
     protected override void SuperAwake()
     {
@@ -151,7 +151,7 @@ public class P003Scene : PMiniGame
         #region 手指指甲油管理器初始化
         FingernailManager.Init(hand);
 
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
         {
             // Every finger starts with eShape1. The enum cast relies on E_FingernailType values
             // 0..4 matching the loop index.
@@ -193,7 +193,7 @@ public class P003Scene : PMiniGame
         mFingerTip = m_scrollContainer.gameObject.FindGameObjectByNameInAllChildren("finger").GetComponent<FingerTip>();
 
         #region 提示框动画初始化
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
         {
             // Accessing renderer.material makes a per-object material copy, so fading one tip does
             // not affect the others.
@@ -365,7 +365,7 @@ public class P003Scene : PMiniGame
 
     protected void SelectFingernailCanvas(string resName)
     {
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
         {
             // Switching brushes resets each canvas. Saved paint becomes the base texture first, so
             // Clear() only wipes unsaved strokes.
@@ -388,7 +388,7 @@ public class P003Scene : PMiniGame
     protected bool PaintBrush(Vector3 collisionWorldPos)
     {
         bool paintFlag = false;
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
         {
             XMCanvas canvasObj = mFingernailElementArray[i].FingerCanvas;
             // The same world point is tried on all five canvases. Any hit marks that finger dirty
@@ -407,7 +407,7 @@ public class P003Scene : PMiniGame
         // A new material is made on every save and destroyed at the end. The shader must be
         // included in the build, or Shader.Find returns null.
         Material saveMaterial = new Material(Shader.Find("Custom/CanvasCleanEffectSave"));
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
         {
             XMCanvas canvasObj = mFingernailElementArray[i].FingerCanvas;
             saveMaterial.SetTexture("_MainTex", canvasObj.CanvasMaterial.GetTexture("_MainTex"));
@@ -444,7 +444,7 @@ public class P003Scene : PMiniGame
 
     protected void SaveFingerMakeUp()
     {
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
         {
             if (mFingernailElementArray[i].isSaved == true)
             {
@@ -759,7 +759,7 @@ public class P003Scene : PMiniGame
         if (_isRing)
         {
             Debug.Log("戒指:" + _isEnable);
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
             {
                 MaterialTipAnimation(mRingTipMaterialArray[i], _isEnable);
             }
@@ -767,7 +767,7 @@ public class P003Scene : PMiniGame
         else
         {
             Debug.Log("手指:" + _isEnable);
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < (int)FingernailManager.E_FingernailType.Count; i++)
             {
                 MaterialTipAnimation(mFingerTipMaterialArray[i], _isEnable);
             }
