@@ -51,7 +51,7 @@ public class DirectorAuto : DirectorBase
     /// the routine fails to load, the outfit is not applied, yet the music and camera intro still
     /// start.
     /// </summary>
-    public override void startDance(List<int> temp, int video)
+    public override void startDance(List<int> order, int video)
     {
         videoIndex = video;
         string xmlName = GameProgressData.VideoName + videoIndex;

@@ -42,7 +42,7 @@ public class DirectorBase : MonoBehaviour {
 	public virtual void dance(int index, bool reset = true) {
 	}
 
-	public virtual void startDance(List<int> temp, int video) {
+	public virtual void startDance(List<int> order, int video) {
 	}
 
 	/// <summary>

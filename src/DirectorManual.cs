@@ -53,10 +53,10 @@ public class DirectorManual : DirectorBase
     /// The order list passed in is stored so saveData can write it; recorded effects are appended
     /// later by playParticle.
     /// </summary>
-    public override void startDance(System.Collections.Generic.List<int> temp, int video)
+    public override void startDance(System.Collections.Generic.List<int> order, int video)
     {
         //保存测试
-        roleXML.savedType.orderList = temp;
+        roleXML.savedType.orderList = order;
 
         followCamera.DoAnimationTarget("TurnToPrince");
 
